@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BmpAnimation
+{
+    public partial class STALightMode_List : UserControl
+    {
+    }
+}
