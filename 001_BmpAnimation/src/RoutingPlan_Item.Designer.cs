@@ -32,7 +32,7 @@ namespace BmpAnimation
             this.Body = new System.Windows.Forms.GroupBox();
             this.SelectionRB = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.TabEditBox = new BmpAnimation.CleverEditBox();
+            this.TabEditBox = new CleverEditBox();
             this.button1 = new System.Windows.Forms.Button();
             this.TimePanel = new System.Windows.Forms.GroupBox();
             this.DayAndNightCB = new System.Windows.Forms.CheckBox();
@@ -90,11 +90,11 @@ namespace BmpAnimation
             // 
             // TabEditBox
             // 
-            this.TabEditBox.DataType = BmpAnimation.En_CEB_DataType.Digits;
+            this.TabEditBox.DataType = En_CEB_DataType.Digits;
             this.TabEditBox.ExcludeKeys = ((System.Collections.Generic.List<System.Windows.Forms.Keys>)(resources.GetObject("TabEditBox.ExcludeKeys")));
             this.TabEditBox.fValue = 0;
-            this.TabEditBox.iMaxValue = ((uint)(60));
-            this.TabEditBox.iMinValue = ((uint)(1));
+            this.TabEditBox.iMaxValue = 60;
+            this.TabEditBox.iMinValue = 1;
             this.TabEditBox.iValue = ((uint)(0));
             this.TabEditBox.Location = new System.Drawing.Point(17, 13);
             this.TabEditBox.MaxLength = 2;

@@ -1,50 +1,6 @@
 namespace BmpAnimation
 {
 	/// <summary>
-	/// Цвет лампочек.
-	/// </summary>
-	public enum En_LightColor
-	{
-		/// <summary>
-		/// Lamp colours for the station's button lamps.
-		/// </summary>
-		red,
-		green,
-	};
-	/// <summary>
-	/// Режим работы лампочек.
-	/// </summary>
-	public enum En_LightMode
-	{
-		/// <summary>
-		/// Values are sent as mode codes; 13 and 14 are not defined, so the numbers must not be
-		/// renumbered.
-		/// </summary>
-		switch_off		=	00,//	Лампочка выключена. 
-		switch_on		=	01,//	Лампочка включена. 
-		/// <summary>
-		/// Names carry the period, not the frequency: meander_2sec is a 2 second cycle of 1 second
-		/// on and 1 second off.
-		/// </summary>
-		meander_2sec		=	02,//	Лампочка мерцает с частотой 0,5 Гц (импульсы по 1 сек.)
-		meander_1sec		=	03,//	Лампочка мерцает с частотой 1 Гц 
-		_2p_1imp_2sec		=	04,//	Лампочка мерцает с частотой 0,5 Гц (импульсы по 1 сек.) - 2 пачки по 1 импульсу через 2 сек. паузы 
-		meander_250ms		=	05,//	Лампочка мерцает с частотой 2 Гц 
-		_3imp_1p_2sec		=	06,//	Лампочка мерцает с частотой 0,5 Гц (импульсы по 1 сек.) - 3 импульса с паузами по 1 сек. - пауза 2 cек. 
-		meander_125ms		=	07,//	Лампочка мерцает с частотой 4 Гц 
-		_3short_imp_1p_1sec	=	08,//	Лампочка мерцает по 3 импульса (по 250 мс) и пауза 1сек 
-		meander_4sec		=	09,//	Лампочка мерцает с частотой 0,25 Гц 
-		/// <summary>
-		/// Same frequency as meander_1sec per its comment; both codes are kept because each is a
-		/// separate mode number.
-		/// </summary>
-		meander_500ms		=	10,//	Лампочка мерцает с частотой 1 Гц 
-		_3long_imp_1p_4sec	=	11,//	Лампочка мерцает по 3 импульса (по 1 сек) и пауза 4 сек. 
-		_2long_imp_1p_2sec	=	12,//	Лампочка мерцает по 2 импульса (по 1 сек) и пауза 2 сек. 
-		_3long_imp_1p_2sec	=	15,//	Лампочка мерцает по 3 импульса (по 1 сек) и пауза 2 сек. 
-	}
-
-	/// <summary>
 	/// Status texts for the station button states, indexed by state code; Ena marks which entries
 	/// are in use.
 	/// </summary>

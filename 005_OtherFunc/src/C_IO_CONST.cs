@@ -661,9 +661,9 @@ namespace OtherFunc
                             else
                                 i += 4;
                             break;
-                        // The W value is read in tenths. "W(1)" becomes "10" and "W(2.5)" becomes
-                        // "25". Division by 5 makes each step worth 0.5, so "W(2.5)" gives 5<<4 |
-                        // 13 = 0x5D.
+                        // The W value is read in tenths. "W(1)" becomes "10", "W(2.5)" becomes
+                        // "25" and "W(0.5)" "05". Division by 5 makes each step worth 0.5, so
+                        // "W(2.5)" gives 5<<4 | 13 = 0x5D.
                         case 'W':
                             try
                             {
@@ -671,10 +671,7 @@ namespace OtherFunc
                                 if (strTmp[1] == ')')
                                     strTmp = strTmp[0] + "0";
                                 else
-                                    if (strTmp[0].ToString() != "0")  
-                                        strTmp = strTmp[0] + "5"; 
-                                    else
-                                        strTmp = strTmp[1].ToString();
+                                    strTmp = strTmp[0].ToString() + s_[i + 4];
                                 dummy = Convert.ToByte(strTmp);
                             }
                             catch
@@ -686,9 +683,8 @@ namespace OtherFunc
                             addingValue = (byte)((dummy << 4) & 0xFF);
                             addingValue |= 13;
                             bList.Add(addingValue);
-                            // A rebuilt string ending in 0 came from "W(n)", which is 4
-                            // characters. Otherwise the input was "W(n.5)", which is 6.
-                            if (strTmp[1] == '0')
+                            // "W(n)" is 4 characters, "W(n.d)" is 6.
+                            if (s_[i + 3] == ')')
                                 i += 3;
                             else
                                 i += 5;
@@ -766,6 +762,7 @@ namespace OtherFunc
             for (int i = 0; i < portArr.Length; i++)
             {
                 // Each port is a word with the low byte first, read through GetWord.
+                portArr[i] = new Types.TPort();
                 portArr[i].serialNum = GetWord(arr_[j], arr_[j + 1]);
                 j += 2;
             }
@@ -932,7 +929,6 @@ namespace OtherFunc
                         {
                             i = arr_[idx] >> 4;
                             tempStr.Append("W(");
-                            if (i == 1) tempStr.Append("0"); //Добавление 0 если 1
                             // The W value is shown in units of 0.5, the reverse of
                             // ConvertExtNumToByteListNew. High nibble 3 gives "15", shown as
                             // "1.5". High nibble 4 gives "20", shown as "2".
