@@ -50,6 +50,8 @@ namespace Pentatris
         /// </summary>
         public Figure(FigureForm form, Color color, Point location, bool horizontal)
         {
+            // Drawn onto the parent only. Shown, the control itself would be one pixel under Mono.
+            this.Visible = false;
             this.LocationChanged += new EventHandler(Figure_LocationChanged);
             this.Location = location;
             _form = form;

@@ -130,6 +130,9 @@ namespace Pentatris
         public void Start()
         {
             _state = GameState.Playing;
+            _score = _lines = 0;
+            _level = 1;
+            _timer.Interval = 1000;
             _timer.Start();
             // A preview figure must exist first, because RunNewFigure promotes it to the current
             // one.
@@ -146,8 +149,6 @@ namespace Pentatris
             _state = GameState.Stoped;
             _timer.Stop();
             _field.Clear();
-            _score = _lines = 0;
-            _level = 1;
             _nextFigure.Dispose();
             _currentFigure.Dispose();
         }
@@ -213,10 +214,12 @@ namespace Pentatris
                     _currentFigure.MoveTo(newLocation);
                     break;
                 // A blocked step down locks the figure. StopFigure must run before RunNewFigure so
-                // that the spawn check sees the locked cells and the cleared rows.
+                // that the spawn check sees the locked cells and the cleared rows. A win stops the
+                // game inside StopFigure, and then no figure follows.
                 case StepState.Stop:
                     StopFigure();
-                    RunNewFigure();
+                    if (_state == GameState.Playing)
+                        RunNewFigure();
                     break;
                 // A blocked sideways step is ignored.
                 case StepState.False: break;
@@ -235,7 +238,7 @@ namespace Pentatris
                 // moves to level 2, and the next rise needs more than 2000.
                 if (_score > 1000 * _level)
                     IncreaseLevel();                
-                _currentFigure.Parent.Invalidate();
+                GameForm.panel1.Invalidate();
                 GameForm.Refresh();
             }
         }
