@@ -1,0 +1,7 @@
+namespace WinConf500_CSharp
+{
+    /// <summary>
+    /// Направление обмена с АТС.
+    /// </summary>
+    public enum ATSRW { Read, Write }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using HiLevelIO;
+
+namespace WinConf500_CSharp
+{
+    /// <summary>
+    /// Образ конфигурации АТС: таблица статуса, состав АТС и таблицы настроек. Таблица, которой
+    /// нет в образе, равна null.
+    /// </summary>
+    [Serializable]
+    public partial class TATSData
+    {
+        public TypeImage typeImage;
+        /// <summary>
+        /// Образ изменён после чтения или сохранения.
+        /// </summary>
+        public bool Changed;
+        public string comment = "";
+        public TStatus status;
+        public TATSStructure atsStructure;
+        public TAllSys allSys;
+        /// <summary>
+        /// Канал связи с АТС, общий для всех таблиц образа.
+        /// </summary>
+        [NonSerialized]
+        public CHiLevelIO hiLevelIO;
+
+        public TATSData(TypeImage typeImage_)
+        {
+            typeImage = typeImage_;
+        }
+
+        /// <summary>
+        /// Таблицы настроек образа (без статуса и состава), выбранные в tableChoice и имеющиеся в
+        /// образе.
+        /// </summary>
+        public List<TAbstractATSTable> Tables(TTableChoice tableChoice)
+        {
+            List<TAbstractATSTable> tables = new List<TAbstractATSTable>();
+            AddIfChosen(tables, tableChoice.allSys, allSys);
+            return tables;
+        }
+
+        static void AddIfChosen(List<TAbstractATSTable> tables, bool chosen, TAbstractATSTable table)
+        {
+            if (chosen && table != null)
+                tables.Add(table);
+        }
+
+        /// <summary>
+        /// Все таблицы настроек образа.
+        /// </summary>
+        public List<TAbstractATSTable> Tables()
+        {
+            return Tables(new TTableChoice(true));
+        }
+
+        public void Initialize(CHiLevelIO io, string comment_, TOptions options)
+        {
+            InitializeStatus(io, comment_, options);
+            InitializeExcludingStatus(io, comment_, options);
+        }
+
+        public void InitializeStatus(CHiLevelIO io, string comment_, TOptions options)
+        {
+            comment = comment_;
+            status = new TStatus();
+            SetIO(io);
+        }
+
+        /// <summary>
+        /// Создаёт состав АТС и таблицы; таблица статуса уже должна быть.
+        /// </summary>
+        public void InitializeExcludingStatus(CHiLevelIO io, string comment_, TOptions options)
+        {
+            comment = comment_;
+            atsStructure = new TATSStructure(status);
+            allSys = new TAllSys("Общесистемные установки", status, atsStructure);
+            SetIO(io);
+        }
+
+        /// <summary>
+        /// Открывает канал образа к АТС, указанной в параметрах; исключение, если связи нет.
+        /// </summary>
+        public void InitializeComm(TOptions options)
+        {
+            if (hiLevelIO == null)
+                SetIO(new CHiLevelIO());
+            hiLevelIO.Open(options.nComm);
+        }
+
+        void SetIO(CHiLevelIO io)
+        {
+            hiLevelIO = io;
+            if (status != null)
+                status.hiLevelIO = io;
+            if (atsStructure != null)
+                atsStructure.hiLevelIO = io;
+            foreach (TAbstractATSTable table in Tables())
+                table.hiLevelIO = io;
+        }
+
+        /// <summary>
+        /// Заводские значения всех таблиц нового образа (после создания состава АТС).
+        /// </summary>
+        public void FillATSImageByDefaultData()
+        {
+            foreach (TAbstractATSTable table in Tables())
+                table.FillDefaultData();
+        }
+
+        /// <summary>
+        /// Заводские значения выбранных таблиц; они отмечаются для записи в АТС.
+        /// </summary>
+        public void SetDefaultSettings(TTableChoice tableChoice)
+        {
+            foreach (TAbstractATSTable table in Tables(tableChoice))
+            {
+                table.FillDefaultData();
+                table.SetAllChanges(true, true);
+                Changed = true;
+            }
+        }
+    }
+}
