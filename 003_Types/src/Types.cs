@@ -258,6 +258,7 @@ namespace Types
   /// <summary>
   /// This is a list of TPort references. Equality is checked item by item with TPort.Equals.
   /// </summary>
+  [Serializable]
   public class TPortList : CollectionBase  
   {
     public TPortList() : base(){}

@@ -20,6 +20,24 @@ namespace WinConf500_CSharp
         public TStatus status;
         public TATSStructure atsStructure;
         public TAllSys allSys;
+        public TAL al;
+        public TGroupAL groupAL;
+        public TPrgNum prgNum;
+        public TNames names;
+        public TSTAKeys staKeys;
+        public TSL sl;
+        public TSLGroup slGroup;
+        public TDirectionsTable directionsTable;
+        public TDf df;
+        public TGGS ggs;
+        public TRedirect redirect;
+        public TGlobalPhBook globalPhBook;
+        public TBWLists bwLists;
+        /// <summary>
+        /// Имена таблиц и комментарии пользователя; в АТС их нет, они хранятся в файле образа.
+        /// </summary>
+        public TTableNames tableNames;
+        public TComments Comments;
         /// <summary>
         /// Канал связи с АТС, общий для всех таблиц образа.
         /// </summary>
@@ -39,6 +57,19 @@ namespace WinConf500_CSharp
         {
             List<TAbstractATSTable> tables = new List<TAbstractATSTable>();
             AddIfChosen(tables, tableChoice.allSys, allSys);
+            AddIfChosen(tables, tableChoice.al, al);
+            AddIfChosen(tables, tableChoice.alGroup, groupAL);
+            AddIfChosen(tables, tableChoice.prgNum, prgNum);
+            AddIfChosen(tables, tableChoice.names, names);
+            AddIfChosen(tables, tableChoice.staKeys, staKeys);
+            AddIfChosen(tables, tableChoice.sl, sl);
+            AddIfChosen(tables, tableChoice.slGroup, slGroup);
+            AddIfChosen(tables, tableChoice.directions, directionsTable);
+            AddIfChosen(tables, tableChoice.df, df);
+            AddIfChosen(tables, tableChoice.ggs, ggs);
+            AddIfChosen(tables, tableChoice.redirect, redirect);
+            AddIfChosen(tables, tableChoice.globalPhBook, globalPhBook);
+            AddIfChosen(tables, tableChoice.bwLists, bwLists);
             return tables;
         }
 
@@ -77,6 +108,21 @@ namespace WinConf500_CSharp
             comment = comment_;
             atsStructure = new TATSStructure(status);
             allSys = new TAllSys("Общесистемные установки", status, atsStructure);
+            al = new TAL("Установки АЛ", status, atsStructure);
+            groupAL = new TGroupAL("Установки групп АЛ", status, atsStructure);
+            prgNum = new TPrgNum("Таблица программных номеров", status, atsStructure);
+            names = new TNames("Таблица имен портов", status, atsStructure);
+            staKeys = new TSTAKeys("Клавиши СТА", status, atsStructure);
+            sl = new TSL("Установки СЛ", status, atsStructure);
+            slGroup = new TSLGroup("Установки групп СЛ", status, atsStructure);
+            directionsTable = new TDirectionsTable("Таблицы наведения", status, atsStructure);
+            df = new TDf("Установки домофонов", status, atsStructure);
+            ggs = new TGGS("Карта ГГС", status, atsStructure);
+            redirect = new TRedirect("Таблица переадресаций", status, atsStructure);
+            globalPhBook = new TGlobalPhBook("Общая записная книжка", status, atsStructure);
+            bwLists = new TBWLists("Белые и черные списки", status, atsStructure);
+            tableNames = new TTableNames();
+            Comments = new TComments();
             SetIO(io);
         }
 

@@ -100,6 +100,80 @@ namespace WinConf500_CSharp
             return "";
         }
 
+        /// <summary>
+        /// Списки таблиц наведения в полях navRCComboBox панели: пустая строка (нет таблицы) и
+        /// номера таблиц образа "01".."99".
+        /// </summary>
+        public static void SetPatternDirTableInNavComboBoxPanel(Panel panel, TATSData image)
+        {
+            string[] items = new string[image.status.maxDirectionsNum + 1];
+            items[0] = "";
+            for (int i = 1; i < items.Length; i++)
+                items[i] = i.ToString("D2");
+            foreach (Control control in panel.Controls)
+            {
+                int day, zone;
+                if (IsNavComboBox(control, out day, out zone))
+                {
+                    ComboBox box = (ComboBox)control;
+                    box.Items.Clear();
+                    box.Items.AddRange(items);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Показывает в полях navRCComboBox панели номера таблиц наведения navArray[R, C] (0 -
+        /// пусто), в подсказке поля - timeZoneStrings[R * 10 + C] (временная зона).
+        /// </summary>
+        public static void SetDirTableInNavComboBoxPanel(Panel panel, byte[,] navArray, ToolTip toolTip, string[] timeZoneStrings)
+        {
+            foreach (Control control in panel.Controls)
+            {
+                int day, zone;
+                if (!IsNavComboBox(control, out day, out zone))
+                    continue;
+                ComboBox box = (ComboBox)control;
+                string s = navArray[day, zone] == 0 ? "" : navArray[day, zone].ToString("D2");
+                int idx = box.Items.IndexOf(s);
+                if (idx >= 0)
+                    box.SelectedIndex = idx;
+                else
+                    box.Text = s;
+                if (timeZoneStrings != null && day * 10 + zone < timeZoneStrings.Length)
+                    toolTip.SetToolTip(box, timeZoneStrings[day * 10 + zone]);
+            }
+        }
+
+        /// <summary>
+        /// Заносит в navArray[R, C] номера таблиц наведения из полей navRCComboBox панели (первые
+        /// два знака текста поля; пустое поле - 0).
+        /// </summary>
+        public static void SetUserArrayByNavComboBoxPanel(Panel panel, byte[,] navArray)
+        {
+            foreach (Control control in panel.Controls)
+            {
+                int day, zone;
+                if (!IsNavComboBox(control, out day, out zone))
+                    continue;
+                string s = control.Text;
+                navArray[day, zone] = s.Length == 0 ? (byte)0 : System.Convert.ToByte(s.Length > 2 ? s.Substring(0, 2) : s);
+            }
+        }
+
+        // Поле наведения navRCComboBox: R - тип дня (0-2), C - временная зона (0-9).
+        private static bool IsNavComboBox(Control control, out int day, out int zone)
+        {
+            string name = control.Name;
+            day = zone = 0;
+            if (!(control is ComboBox) || name.Length != 13 || !name.StartsWith("nav") || !name.EndsWith("ComboBox")
+                || !char.IsDigit(name[3]) || !char.IsDigit(name[4]))
+                return false;
+            day = name[3] - '0';
+            zone = name[4] - '0';
+            return day < 3;
+        }
+
         // Активная пауза: 2..30, чётная, без ведущего нуля.
         private static bool IsActivePause(string value)
         {

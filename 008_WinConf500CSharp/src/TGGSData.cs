@@ -1,0 +1,16 @@
+using System;
+
+namespace WinConf500_CSharp
+{
+    /// <summary>
+    /// Группы ГГС (TATSData.TGGS.userArray).
+    /// </summary>
+    [Serializable]
+    public class TGGSData : TTableData<TATSData.TGGS.TUserStruct>
+    {
+        public TGGSData(int length)
+            : base(length)
+        {
+        }
+    }
+}
