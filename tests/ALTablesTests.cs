@@ -1,11 +1,12 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using Types;
-using WinConf500_CSharp;
 using Xunit;
 
 namespace Tests
 {
+    using WinConf500_CSharp;
+
     public class ALTablesTests : IClassFixture<StandInPbx>
     {
         readonly TATSList atsList = new TATSList();

@@ -3,11 +3,12 @@ using System.IO;
 using System.Linq;
 using HiLevelIO;
 using Types;
-using WinConf500_CSharp;
 using Xunit;
 
 namespace Tests
 {
+    using WinConf500_CSharp;
+
     /// <summary>
     /// A copy of the sample PBX of stubs/pbx for each test, so that writes stay out of the checkout.
     /// </summary>

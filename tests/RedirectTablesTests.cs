@@ -1,10 +1,11 @@
 using System.Linq;
 using Types;
-using WinConf500_CSharp;
 using Xunit;
 
 namespace Tests
 {
+    using WinConf500_CSharp;
+
     public class RedirectTablesTests : IClassFixture<StandInPbx>
     {
         readonly TATSList atsList = new TATSList();

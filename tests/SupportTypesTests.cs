@@ -1,11 +1,12 @@
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using WinConf500_CSharp;
 using Xunit;
 
 namespace Tests
 {
+    using WinConf500_CSharp;
+
     public class SupportTypesTests
     {
         [Fact]

@@ -64,15 +64,6 @@ namespace WinConf500_CSharp
             }
 
             /// <summary>
-            /// Отметка для записи в АТС; после правки (afterEdit) она только ставится, чтобы правка
-            /// одного домофона без изменений не снимала отметку, поставленную правкой другого.
-            /// </summary>
-            public override void SetAllChanges(bool flag, bool afterEdit)
-            {
-                globalFlag = afterEdit ? globalFlag || flag : flag;
-            }
-
-            /// <summary>
             /// true, если домофон idx отличается от копии oldClone (TUserStruct.Clone()).
             /// </summary>
             public bool CompareUserStruct(object oldClone, int idx)

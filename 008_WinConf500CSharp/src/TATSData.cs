@@ -33,6 +33,22 @@ namespace WinConf500_CSharp
         public TRedirect redirect;
         public TGlobalPhBook globalPhBook;
         public TBWLists bwLists;
+        public TE1 e1;
+        public TE1_InComingNum e1_in;
+        public TE1_OutComingNum e1_out;
+        public TFlash flash;
+        public TTimeSets timeSets;
+        public TCalendarException calendarException;
+        public TSTALightSchemes staLightSchemes;
+        public TNumReplacements num_replacements;
+        public TRoutingPlans routing_plans;
+        public TRouteNumbers route_numbers;
+        public TQuickConf quick_conf;
+        public TIPSettingsTable ipSettings;
+        /// <summary>
+        /// Дамп ошибок программ АТС (только чтение).
+        /// </summary>
+        public TErrorLogger errorLogger;
         /// <summary>
         /// Имена таблиц и комментарии пользователя; в АТС их нет, они хранятся в файле образа.
         /// </summary>
@@ -70,6 +86,18 @@ namespace WinConf500_CSharp
             AddIfChosen(tables, tableChoice.redirect, redirect);
             AddIfChosen(tables, tableChoice.globalPhBook, globalPhBook);
             AddIfChosen(tables, tableChoice.bwLists, bwLists);
+            AddIfChosen(tables, tableChoice.e1, e1);
+            AddIfChosen(tables, tableChoice.e1, e1_in);
+            AddIfChosen(tables, tableChoice.e1, e1_out);
+            AddIfChosen(tables, tableChoice.flash, flash);
+            AddIfChosen(tables, tableChoice.timeSettings, timeSets);
+            AddIfChosen(tables, tableChoice.calendar, calendarException);
+            AddIfChosen(tables, tableChoice.staLightScheme, staLightSchemes);
+            AddIfChosen(tables, tableChoice.numReplacement, num_replacements);
+            AddIfChosen(tables, tableChoice.routing_plans, routing_plans);
+            AddIfChosen(tables, tableChoice.route_numbers, route_numbers);
+            AddIfChosen(tables, tableChoice.quick_conf, quick_conf);
+            AddIfChosen(tables, tableChoice.ipSettings, ipSettings);
             return tables;
         }
 
@@ -121,6 +149,19 @@ namespace WinConf500_CSharp
             redirect = new TRedirect("Таблица переадресаций", status, atsStructure);
             globalPhBook = new TGlobalPhBook("Общая записная книжка", status, atsStructure);
             bwLists = new TBWLists("Белые и черные списки", status, atsStructure);
+            e1 = new TE1("Параметры потоков E1", status, atsStructure);
+            e1_in = new TE1_InComingNum("Входящие номера E1", status, atsStructure);
+            e1_out = new TE1_OutComingNum("Исходящие номера E1", status, atsStructure);
+            flash = new TFlash("Таблица флешей", status, atsStructure);
+            timeSets = new TTimeSets("Временные установки", status, atsStructure);
+            calendarException = new TCalendarException("Календарь АТС", status, atsStructure);
+            staLightSchemes = new TSTALightSchemes("Схема подсветки клавиш СТА", status, atsStructure);
+            num_replacements = new TNumReplacements("Замена номеров", status, atsStructure);
+            routing_plans = new TRoutingPlans("Планы маршрутизации", status, atsStructure);
+            route_numbers = new TRouteNumbers("Номера маршрутов", status, atsStructure);
+            quick_conf = new TQuickConf("Быстрые конференции", status, atsStructure);
+            ipSettings = new TIPSettingsTable("Установки плат VoIP", status, atsStructure);
+            errorLogger = new TErrorLogger("Дамп ошибок", status, atsStructure);
             tableNames = new TTableNames();
             Comments = new TComments();
             SetIO(io);
@@ -145,6 +186,8 @@ namespace WinConf500_CSharp
                 atsStructure.hiLevelIO = io;
             foreach (TAbstractATSTable table in Tables())
                 table.hiLevelIO = io;
+            if (errorLogger != null)
+                errorLogger.hiLevelIO = io;
         }
 
         /// <summary>

@@ -46,9 +46,13 @@ namespace WinConf500_CSharp
             return globalFlag;
         }
 
+        /// <summary>
+        /// Отмечает таблицу для записи в АТС (flag) или снимает отметку. После правки (afterEdit)
+        /// отметка только ставится: правка без изменений не снимает отметку прежней правки.
+        /// </summary>
         public virtual void SetAllChanges(bool flag, bool afterEdit)
         {
-            globalFlag = flag;
+            globalFlag = afterEdit ? globalFlag || flag : flag;
         }
 
         /// <summary>

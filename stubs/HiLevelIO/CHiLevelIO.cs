@@ -3,7 +3,8 @@
 // The root folder is $MXM500_PBX_DIR, by default stubs/pbx of the checkout; each COM port
 // number (COM<n>) or network station (<address>_<port>) is a sub-folder, and a PBX is there
 // only when its folder exists. What a real PBX reports and no program writes comes from plain
-// text files in that folder: status.txt (name and versions) and structure.txt (the boards).
+// text files in that folder: status.txt (name and versions), structure.txt (the boards) and
+// err_dump_main.txt / err_dump_tarif.txt (the error dumps of the main program and the tariff unit).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,8 @@ namespace HiLevelIO
     {
         const ushort STATUS = 0xF000;
         const ushort ATS_STRUCTURE = 0xF002;
+        const ushort ERR_DUMP = 0xF203;
+        const ushort TARIF_ERR_DUMP = 0x1090;
 
         string folder;
 
@@ -76,6 +79,10 @@ namespace HiLevelIO
                 return ReadStatus();
             if (code1 == ATS_STRUCTURE)
                 return ReadStructure();
+            if (code1 == ERR_DUMP)
+                return ReadErrorDump("err_dump_main.txt", code2);
+            if (code1 == TARIF_ERR_DUMP)
+                return ReadErrorDump("err_dump_tarif.txt", code2);
             string file = TableFile(code1, code2);
             return File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
         }
@@ -142,6 +149,28 @@ namespace HiLevelIO
             }
             bytes.Add(PlateCode(structure.ContainsKey("d1") ? structure["d1"] : "Empty"));
             bytes.Add(PlateCode(structure.ContainsKey("d2") ? structure["d2"] : "Empty"));
+            return bytes.ToArray();
+        }
+
+        /// <summary>
+        /// Block number index of an error dump: line index of the file (blank lines and lines
+        /// starting with '#' left out), bytes in hex separated by spaces. A block past the last
+        /// one, or a dump without a file, is answered with no bytes, which ends the dump.
+        /// </summary>
+        byte[] ReadErrorDump(string name, int index)
+        {
+            string path = Path.Combine(folder, name);
+            if (!File.Exists(path))
+                return new byte[0];
+            List<string> blocks = new List<string>();
+            foreach (string line in File.ReadAllLines(path))
+                if (line.Trim() != "" && !line.TrimStart().StartsWith("#"))
+                    blocks.Add(line);
+            if (index >= blocks.Count)
+                return new byte[0];
+            List<byte> bytes = new List<byte>();
+            foreach (string hex in blocks[index].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                bytes.Add(Convert.ToByte(hex, 16));
             return bytes.ToArray();
         }
 

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace WinConf500_CSharp.VoIP.SipTrunks
 {
+    [Serializable]
     public class SipTrunksConfig
     {
         SipTrunk[] _sipTrunks;
@@ -33,6 +34,7 @@ namespace WinConf500_CSharp.VoIP.SipTrunks
         #endregion
     }
 
+    [Serializable]
     public class SipTrunk
     {
         int _rtpPort;
