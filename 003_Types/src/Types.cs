@@ -11,7 +11,13 @@ namespace Types
   public enum PlateType { Empty, SA55, AA10, SA37, AP62 = 10, SAP223, 
                           E1_S5, VoIP_V1 = 32, VoIP_V2, Double_120 = 64,
                           Double_300, Double_500, Double_500_Long,
-                          CPU, E1_Extender}; //Типы плат.
+                          CPU, E1_Extender,
+                          // The names the new-configuration window uses: the same boards under
+                          // their older names, and the two boards of a slave cabinet's D box:
+                          // ptPsp fills the slots an E1 board takes, ptAT3 is the D box without E1.
+                          ptNullPlate = Empty, ptSA101 = SA55, ptSA102 = SA37, ptVC = SAP223,
+                          ptTFOC2 = AA10, ptRCC = AP62, ptIp_Plate = VoIP_V1, ptE1 = E1_S5,
+                          ptPsp = 80, ptAT3}; //Типы плат.
 
 
 //Структуры -------------------------------

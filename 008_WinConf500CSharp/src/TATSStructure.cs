@@ -155,7 +155,19 @@ namespace WinConf500_CSharp
         public string[] GetPlateInfo(int board, int offset)
         {
             PlateType plate = userArray == null ? PlateType.Empty : userArray.dPlates[board - 1];
-            return new string[] { plate.ToString() };
+            return new string[] { PlateName(plate) };
+        }
+
+        /// <summary>
+        /// Имя типа платы: имя из перечня Types.PlateType, а не одно из прежних имён "pt..." с тем
+        /// же значением.
+        /// </summary>
+        public static string PlateName(PlateType plate)
+        {
+            foreach (string name in Enum.GetNames(typeof(PlateType)))
+                if (!name.StartsWith("pt") && (PlateType)Enum.Parse(typeof(PlateType), name) == plate)
+                    return name;
+            return plate.ToString();
         }
 
         /// <summary>

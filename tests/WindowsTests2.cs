@@ -1,0 +1,117 @@
+using System.Windows.Forms;
+using BmpAnimation;
+using HiLevelIO;
+using Types;
+using Xunit;
+
+namespace Tests
+{
+    using WinConf500_CSharp;
+
+    /// <summary>The structure, flash and STA light-scheme windows on images the model built.</summary>
+    public class WindowsTests2
+    {
+        readonly TATSList atsList = new TATSList();
+
+        TATSData NewImage()
+        {
+            TATSData image = new TATSData(TypeImage.newImage);
+            image.Initialize(new CHiLevelIO(), "", atsList.options);
+            PlateType[,] plates = new PlateType[3, 16];
+            plates[0, 0] = PlateType.SA55;
+            plates[1, 2] = PlateType.AP62;
+            image.atsStructure.CreateATSStructure(plates, PlateType.E1_S5, PlateType.Empty);
+            image.FillATSImageByDefaultData();
+            return image;
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void StructureWindowShowsTheBoardsAndTheirPorts()
+        {
+            atsList.currentATSData = NewImage();
+            TATSStructureForm form = new TATSStructureForm();
+            form.atsList = atsList;
+            form.Show();
+            ListView list = Find<ListView>(form, "structureListView");
+            Assert.Equal(50, list.Items.Count);
+            string[] Row(int i) => new[] { list.Items[i].Text, list.Items[i].SubItems[1].Text, list.Items[i].SubItems[2].Text, list.Items[i].SubItems[3].Text };
+            Assert.Equal(new[] { "0", "0", "SA55", "2000 - 2009" }, Row(0));
+            Assert.Equal(new[] { "0", "1", "Empty", "" }, Row(1));
+            Assert.Equal(new[] { "1", "2", "AP62", "2220 - 2227" }, Row(18));
+            Assert.Equal(new[] { "", "D1", "E1_S5", "" }, Row(48));
+            Find<Button>(form, "closeButton").PerformClick();
+            Assert.True(form.IsDisposed);
+            Assert.False(atsList.currentATSData.Changed);
+        }
+
+        [Fact]
+        public void FlashWindowWritesItsEditOnOkOnly()
+        {
+            TATSData image = atsList.currentATSData = NewImage();
+            foreach (string button in new[] { "cancelButton", "okButton" })
+            {
+                TFlashForm form = new TFlashForm();
+                form.atsList = atsList;
+                form.Show();
+                Assert.Equal(80, Find<NumericUpDown>(form, "alMinUpDown").Value);
+                Assert.Equal(600, Find<NumericUpDown>(form, "staDMaxUpDown").Value);
+                Find<NumericUpDown>(form, "slMaxUpDown").Value = 900;
+                Find<NumericUpDown>(form, "staMinUpDown").Value = 50;
+                Find<Button>(form, button).PerformClick();
+                Assert.True(form.IsDisposed);
+                bool ok = button == "okButton";
+                Assert.Equal(ok ? 900 : 600, image.flash.userArray[1].maxTime);
+                Assert.Equal(ok ? 50 : 80, image.flash.userArray[2].minTime);
+                Assert.Equal(80, image.flash.userArray[1].minTime);
+                Assert.Equal(ok, image.Changed);
+                Assert.Equal(ok, image.flash.GetGlobalFlag());
+            }
+        }
+
+        [Fact]
+        public void LightSchemeWindowHidesOnCloseAndReloadsAnotherImage()
+        {
+            TATSData first = atsList.currentATSData = NewImage();
+            TATSData second = NewImage();
+            second.staLightSchemes.modes[3] = En_LightMode.Meanddr_1sec;
+            second.staLightSchemes.colors[3] = En_LightColor.green;
+            TSTALightSchemeForm form = new TSTALightSchemeForm();
+            Assert.False(form.IsInited);
+            STALightMode_List list = Find<STALightMode_List>(form, "lightModeList");
+            STALightMode_Item Item(int i) => (STALightMode_Item)list.Controls[59 - i];
+
+            form.atsList = atsList;
+            form.Reinit();
+            form.Show();
+            Assert.True(form.IsInited);
+            Assert.Equal(En_LightMode.Off, Item(3).LightModeNum);
+            Item(3).LightModeNum = En_LightMode.On;
+            Find<Button>(form, "cancelButton").PerformClick();
+            Assert.False(form.Visible);
+            Assert.False(form.IsDisposed);
+            Assert.False(form.IsInited);
+            Assert.Equal(En_LightMode.Off, first.staLightSchemes.modes[3]);
+            Assert.False(first.Changed);
+
+            atsList.currentATSData = second;
+            form.Reinit();
+            form.Show();
+            Assert.Equal(En_LightMode.Meanddr_1sec, Item(3).LightModeNum);
+            Assert.Equal(En_LightColor.green, Item(3).LightModeColor);
+            Item(0).LightModeColor = En_LightColor.green;
+            Find<Button>(form, "okButton").PerformClick();
+            Assert.False(form.Visible);
+            Assert.Equal(En_LightColor.green, second.staLightSchemes.colors[0]);
+            Assert.Equal(En_LightMode.Meanddr_1sec, second.staLightSchemes.modes[3]);
+            Assert.True(second.Changed);
+            Assert.True(second.staLightSchemes.GetGlobalFlag());
+            Assert.False(first.Changed);
+            form.Dispose();
+        }
+    }
+}
