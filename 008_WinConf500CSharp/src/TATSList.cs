@@ -6,7 +6,7 @@ namespace WinConf500_CSharp
     /// <summary>
     /// Образы конфигурации АТС, открытые в программе, её параметры и канал связи с АТС.
     /// </summary>
-    public class TATSList
+    public partial class TATSList
     {
         /// <summary>
         /// Текущий образ (показываемый и редактируемый); null - ничего не загружено.
