@@ -79,7 +79,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС: записи портов состава, которых в АТС нет, - заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.AL, 0);
                 if (arr.Length % REC_LEN != 0)
@@ -113,7 +113,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * REC_LEN];
                 for (int i = 0; i < userArray.Length; i++)

@@ -69,7 +69,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.ALL_SYS_1, TCOMM500.ALL_SYS_2);
                 if (arr.Length == 0)
@@ -97,7 +97,7 @@ namespace WinConf500_CSharp
                     Weakness[i] = (sbyte)arr[6 + 2 * PREFIX_LEN + i] / 2.0;
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[TABLE_LEN];
                 bool[] f = Flags();

@@ -52,7 +52,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицы из АТС; таблица, которую в АТС ещё не записывали, - пустые списки.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 whiteLists = ReadLists(TCOMM500.W_LISTS, OtherFunc.TCONST.W_LIST_QUANTITY);
                 blackLists = ReadLists(TCOMM500.B_LISTS, OtherFunc.TCONST.B_LIST_QUANTITY);
@@ -71,7 +71,7 @@ namespace WinConf500_CSharp
                 return lists;
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 WriteLists(TCOMM500.W_LISTS, whiteLists);
                 WriteLists(TCOMM500.B_LISTS, blackLists);

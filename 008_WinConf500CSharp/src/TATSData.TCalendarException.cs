@@ -91,7 +91,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицы из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] days = ReadTable(TCOMM500.CALENDAR, 0);
                 byte[] zones = ReadTable(TCOMM500.TIME_ZONES, 0);
@@ -113,7 +113,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] days = new byte[userStruct.exceptionDays.Count * EXCEPTION_LEN];
                 for (int i = 0; i < userStruct.exceptionDays.Count; i++)

@@ -84,7 +84,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицы из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] map = ReadTable(TCOMM500.DF_MAP_1, TCOMM500.DF_MAP_2);
                 byte[] sets = ReadTable(TCOMM500.DF_SETS, 0);
@@ -106,7 +106,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] map = new byte[userArray.Length * 2];
                 byte[] sets = new byte[userArray.Length * SETS_LEN];

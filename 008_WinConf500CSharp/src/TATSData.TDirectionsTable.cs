@@ -52,7 +52,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.DIRECTIONS_TABLE, 0);
                 FillDefaultData();
@@ -63,7 +63,7 @@ namespace WinConf500_CSharp
                     userArray[i].portArray = lists[i];
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 TPortList[] lists = new TPortList[userArray.Length];
                 for (int i = 0; i < userArray.Length; i++)

@@ -74,7 +74,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.E1_CONFIG, 0);
                 FillDefaultData();
@@ -91,7 +91,7 @@ namespace WinConf500_CSharp
                 Array.Copy(arr, STREAMS * RECORD_LEN, syncSource, 0, BOARDS);
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[TABLE_LEN];
                 for (int i = 0; i < STREAMS; i++)

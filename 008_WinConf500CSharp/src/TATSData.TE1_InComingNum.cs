@@ -116,7 +116,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; подтаблицы, которые в АТС ещё не записывали, - заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 for (int t = 0; t < userArray.Length; t++)
@@ -141,7 +141,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 for (int t = 0; t < userArray.Length; t++)
                 {

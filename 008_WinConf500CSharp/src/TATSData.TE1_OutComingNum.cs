@@ -102,7 +102,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; подтаблицы, которые в АТС ещё не записывали, - заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 for (int t = 0; t < userArray.Length; t++)
@@ -133,7 +133,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 for (int t = 0; t < userArray.Length; t++)
                 {

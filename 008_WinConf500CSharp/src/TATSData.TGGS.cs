@@ -44,7 +44,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.GGS_MAP_1, TCOMM500.GGS_MAP_2);
                 FillDefaultData();
@@ -55,7 +55,7 @@ namespace WinConf500_CSharp
                     userArray[i].portArray = lists[i];
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 TPortList[] lists = new TPortList[userArray.Length];
                 for (int i = 0; i < userArray.Length; i++)

@@ -77,7 +77,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; подтаблицы, которые в АТС ещё не записывали, - заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 for (int sub = 0; sub < SUBTABLES; sub++)
@@ -92,7 +92,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 for (int sub = 0; sub < SUBTABLES; sub++)
                 {

@@ -82,7 +82,7 @@ namespace WinConf500_CSharp
                 return n;
             }
 
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.GROUP_AL, 0);
                 FillDefaultData();
@@ -102,7 +102,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * REC_LEN];
                 for (int i = 0; i < userArray.Length; i++)

@@ -47,7 +47,7 @@ namespace WinConf500_CSharp
             /// Читает установки плат из АТС; плату, установки которой в АТС ещё не записывали, -
             /// заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 for (int b = 0; b < userArray.Length; b++)
@@ -70,7 +70,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 for (int b = 0; b < userArray.Length; b++)
                 {

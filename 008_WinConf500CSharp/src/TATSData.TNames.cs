@@ -120,7 +120,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает подтаблицы из АТС; подтаблица, которой в АТС нет, - заводская (имен нет).
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 foreach (TUserStruct plate in userArray)
@@ -153,7 +153,7 @@ namespace WinConf500_CSharp
                 WriteTable(TCOMM500.NAMES, SubTableCode(plate), arr);
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 foreach (TUserStruct plate in userArray)
                     WriteSubTable(plate);

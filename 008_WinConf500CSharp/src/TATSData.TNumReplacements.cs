@@ -59,7 +59,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.NUM_REPLACEMENT, 0);
                 FillDefaultData();
@@ -74,7 +74,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[QUANTITY * REC_LEN];
                 for (int i = 0; i < QUANTITY; i++)

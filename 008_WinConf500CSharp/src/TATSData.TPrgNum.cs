@@ -79,7 +79,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицы из АТС: номера портов состава, которых в АТС нет, - заводские.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 FillDefaultData();
                 ReadPart(TCOMM500.PRG_NUM_1, TCOMM500.PRG_NUM_2);
@@ -112,7 +112,7 @@ namespace WinConf500_CSharp
                     rec.port.prgNum = TOtherFunc.GetRandomDigitalString(3);
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 WritePart(TCOMM500.PRG_NUM_1, TCOMM500.PRG_NUM_2, false);
                 WritePart(TCOMM500.PRG_NUM_EXT_DIR_1, TCOMM500.PRG_NUM_EXT_DIR_2, true);

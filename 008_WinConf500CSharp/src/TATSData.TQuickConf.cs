@@ -50,7 +50,7 @@ namespace WinConf500_CSharp
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую
             /// (пустую).
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] nums = ReadTable(TCOMM500.QUICK_CONF, 0);
                 byte[] lists = ReadTable(TCOMM500.QUICK_CONF, 1);
@@ -67,7 +67,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] nums = new byte[userList.Count * NUM_LEN];
                 TPortList[] lists = new TPortList[userList.Count];

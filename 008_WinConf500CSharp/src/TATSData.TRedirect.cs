@@ -147,7 +147,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.REDIRECT, 0);
                 if (arr.Length == 0)
@@ -174,7 +174,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * RECORD_LEN];
                 for (int i = 0; i < userArray.Length; i++)

@@ -62,7 +62,7 @@ namespace WinConf500_CSharp
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую
             /// (пустую).
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.ROUTE_NUMBERS, 0);
                 FillDefaultData();
@@ -80,7 +80,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[userList.Count * REC_LEN];
                 for (int i = 0; i < userList.Count; i++)

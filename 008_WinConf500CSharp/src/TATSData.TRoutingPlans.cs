@@ -78,7 +78,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.ROUTER_PLANS, 0);
                 FillDefaultData();
@@ -100,7 +100,7 @@ namespace WinConf500_CSharp
                     }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[PLAN_QUANTITY * ITEM_QUANTITY * ITEM_LEN];
                 int pos = 0;

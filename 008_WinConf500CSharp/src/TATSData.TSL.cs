@@ -206,7 +206,7 @@ namespace WinConf500_CSharp
             /// Читает таблицу из АТС: записи СЛ, которых нет в составе АТС, пропускаются; СЛ без
             /// записи (и все СЛ, если таблицу в АТС ещё не записывали) получают заводские установки.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.SL, 0);
                 if (arr.Length % REC_LEN != 0)
@@ -236,7 +236,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[userList.Count * REC_LEN];
                 for (int n = 0; n < userList.Count; n++)

@@ -75,7 +75,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицы из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] groups = ReadTable(TCOMM500.SL_GROUP, 0);
                 byte[] lists = ReadTable(TCOMM500.SL_LISTS, 0);
@@ -98,7 +98,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] groups = new byte[userArray.Length * REC_LEN];
                 TPortList[] lists = new TPortList[userArray.Length];

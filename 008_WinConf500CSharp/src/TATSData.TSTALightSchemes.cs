@@ -49,7 +49,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.STA_LIGHT_SCHEME, 0);
                 FillDefaultData();
@@ -64,7 +64,7 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[2 * STATE_QUANTITY];
                 for (int i = 0; i < STATE_QUANTITY; i++)

@@ -47,7 +47,7 @@ namespace WinConf500_CSharp
             /// <summary>
             /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
             /// </summary>
-            public void ReadATS()
+            public override void ReadATS()
             {
                 byte[] arr = ReadTable(TCOMM500.TIME_SETS_1, TCOMM500.TIME_SETS_2);
                 FillDefaultData();
@@ -59,7 +59,7 @@ namespace WinConf500_CSharp
                     timers[i] = TOtherFunc.GetWord(arr[2 * i], arr[2 * i + 1]);
             }
 
-            public void WriteATS()
+            public override void WriteATS()
             {
                 byte[] arr = new byte[timers.Length * 2];
                 for (int i = 0; i < timers.Length; i++)

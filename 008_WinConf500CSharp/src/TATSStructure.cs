@@ -27,7 +27,7 @@ namespace WinConf500_CSharp
             return userArray != null;
         }
 
-        public void ReadATS()
+        public override void ReadATS()
         {
             byte[] arr = ReadTable(TCOMM500.ATS_STRUCTURE_1, TCOMM500.ATS_STRUCTURE_2);
             int n = OtherFunc.TCONST.MAX_PLATE_QUANTITY_IN_BOX;

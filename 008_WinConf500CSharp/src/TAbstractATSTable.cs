@@ -56,6 +56,20 @@ namespace WinConf500_CSharp
         }
 
         /// <summary>
+        /// Читает таблицу из АТС.
+        /// </summary>
+        public virtual void ReadATS()
+        {
+        }
+
+        /// <summary>
+        /// Записывает таблицу в АТС.
+        /// </summary>
+        public virtual void WriteATS()
+        {
+        }
+
+        /// <summary>
         /// Заводские значения таблицы.
         /// </summary>
         public virtual void FillDefaultData()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using MySql.Data.MySqlClient;
 
 namespace WinConf500_CSharp
 {
@@ -48,6 +49,10 @@ namespace WinConf500_CSharp
         /// пароль, который в WinConf500DB.cfg хранится зашифрованным.
         /// </summary>
         public string connectionstring = "";
+        /// <summary>
+        /// Соединение с базой данных выбранного профиля, открытое OpenDB().
+        /// </summary>
+        public MySqlConnection mycon;
         /// <summary>
         /// Имя выбранного профиля базы данных.
         /// </summary>
@@ -128,6 +133,18 @@ namespace WinConf500_CSharp
                     // Испорченная строка оставляет значение по умолчанию.
                 }
             }
+        }
+
+        /// <summary>
+        /// Открывает mycon по connectionstring (прежнее соединение закрывается). Вызывается после
+        /// выбора профиля базы данных; исключение, если база данных недоступна.
+        /// </summary>
+        public void OpenDB()
+        {
+            if (mycon != null)
+                mycon.Close();
+            mycon = new MySqlConnection(connectionstring);
+            mycon.Open();
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace WinConf500_CSharp
             return present;
         }
 
-        public void ReadATS()
+        public override void ReadATS()
         {
             byte[] arr = ReadTable(TCOMM500.STATUS_1, TCOMM500.STATUS_2);
             string[] s = Encoding.GetEncoding(1251).GetString(arr).Split('\0');

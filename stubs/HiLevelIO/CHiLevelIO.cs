@@ -70,9 +70,10 @@ namespace HiLevelIO
 
         /// <summary>
         /// The table under the code pair code1/code2; a table that no program has written yet is
-        /// answered with no bytes, and the program then takes its factory defaults.
+        /// answered with no bytes, and the program then takes its factory defaults. Virtual: the
+        /// program's image of a remote PBX answers its tables from the database instead.
         /// </summary>
-        public byte[] ReadTable(ushort code1, ushort code2)
+        public virtual byte[] ReadTable(ushort code1, ushort code2)
         {
             CheckOpen();
             if (code1 == STATUS)

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace Tests
+{
+    using WinConf500_CSharp;
+
+    /// <summary>
+    /// The remote PBX through MariaDB ($WINCONF500_DB, started by .ci/run) and the dial relay
+    /// stand-in, whose line dial_COM1_1 is the stand-in PBX on COM1.
+    /// </summary>
+    public class RemoteTests : IClassFixture<StandInPbx>
+    {
+        readonly TATSList atsList = new TATSList();
+
+        public RemoteTests()
+        {
+            string db = Environment.GetEnvironmentVariable("WINCONF500_DB");
+            atsList.options.connectionstring = String.IsNullOrEmpty(db) ? "SERVER=127.0.0.1;PORT=3307;UID=winconf;PASSWORD=winconf;DATABASE=winconf500" : db;
+            atsList.options.mytable = "dial";
+            atsList.options.workingtable = "dial_COM1_1";
+            atsList.options.nComm = 1;
+            atsList.options.OpenDB();
+        }
+
+        static byte[] Bytes(object records)
+        {
+            MemoryStream stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, records);
+            return stream.ToArray();
+        }
+
+        /// <summary>Rows the form's SQL finds, waiting up to 30 s for count of them.</summary>
+        List<string> WaitRows(string where, int count)
+        {
+            List<string> rows = new List<string>();
+            for (int i = 0; i < 60 && rows.Count != count; i++)
+            {
+                Thread.Sleep(500);
+                rows.Clear();
+                using (MySqlDataReader reader = new MySqlCommand("select data from dial where " + where + ";", atsList.options.mycon).ExecuteReader())
+                    while (reader.Read())
+                        rows.Add(reader.GetString(0));
+            }
+            return rows;
+        }
+
+        [Fact]
+        public void ChosenTablesReadThroughTheRelayAreThoseOfThePbx()
+        {
+            TATSData pbx = StandInPbx.ReadImage(atsList);
+            pbx.names.FillDefaultData();
+            pbx.names.SetERName("Secretary", "Секретарь", "2010");
+            pbx.prgNum.FillDefaultData();
+            pbx.prgNum.userArray[0].port.prgNum = "10500";
+            pbx.names.WriteATS();
+            pbx.prgNum.WriteATS();
+            pbx.hiLevelIO.Close();
+
+            new MySqlCommand("delete from dial where caller like 'dial_ADMIN%';", atsList.options.mycon).ExecuteNonQuery();
+            Process relay = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(TestPaths.Root, "stubs/DialRelay/bin/Debug/net48/DialRelay.exe") + "\" 120") { UseShellExecute = false });
+            try
+            {
+                Assert.Equal(new List<string> { "dial_COM1_1 " }, WaitRows("caller like 'dial_ADMIN%'", 1));
+                atsList.AskDBReadStat();
+                // Timer1 of the form waits for these four answers.
+                Assert.Equal(4, WaitRows("caller not like 'dial_ADMIN%' and caller not like 'dial_CONF%'", 4).Count);
+                Assert.True(atsList.ReadStat());
+
+                TTableChoice choice = new TTableChoice(false);
+                choice.names = choice.prgNum = true;
+                atsList.AskDbForRd(choice);
+                List<int> progress = new List<int>();
+                atsList.ReadDBTables(choice, "Конфигурация из АТС", progress.Add);
+
+                TATSData image = atsList.currentATSData;
+                Assert.Same(image, atsList.listOfATSImage[0]);
+                Assert.Equal("Конфигурация из АТС", image.comment);
+                Assert.Equal("MXM500 Офис", image.status.atsName);
+                Assert.Equal(Bytes(pbx.atsStructure.userArray), Bytes(image.atsStructure.userArray));
+                Assert.Equal(Bytes(pbx.names.userArray), Bytes(image.names.userArray));
+                Assert.Equal(Bytes(pbx.prgNum.userArray), Bytes(image.prgNum.userArray));
+                Assert.False(image.al.IsUserDataPresent());
+                Assert.Equal(new List<int> { 1, 3 }, progress);
+            }
+            finally
+            {
+                relay.Kill();
+            }
+        }
+
+        [Fact]
+        public void WithoutTheRelayTheStatusReadFails()
+        {
+            atsList.AskDBReadStat();
+            Thread.Sleep(1000);
+            Assert.False(atsList.ReadStat());
+            TTableChoice choice = new TTableChoice(true);
+            atsList.AskDbForRd(choice);
+            ApplicationException ex = Assert.Throws<ApplicationException>(() => atsList.ReadDBTables(choice, "", n => { }));
+            Assert.Equal("Таблица статуса удаленной АТС не прочитана", ex.Message);
+            Assert.Null(atsList.currentATSData);
+        }
+    }
+}
