@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Patterns;
-using System.Runtime.Serialization.Soap;
-using Ionic.Zip;
-using WinConfWin;
-using WinConfigurator;
 using NetworkControls;
-using CHiLevelIOLib;
 using OtherFunc;
 using Types;
 

@@ -8,7 +8,6 @@ using HiLevelIO;
 using OtherFunc;
 using SmoothProgressBar;
 using Types;
-using RuMsgBox;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using ThreadExt;
 using NetworkControls;
 
 namespace WinConf500_CSharp

@@ -934,9 +934,9 @@ namespace WinConf500_CSharp
                         try
                         {
                             FileStream file = new FileStream(saveFileDialog1.FileName, FileMode.Create, System.IO.FileAccess.Write);
-                            // Encoding.Default is the system ANSI code page, so the report bytes
-                            // are written in that code page.
-                            Encoding defEnc = Encoding.Default;
+                            // The report declares windows-1251 (C_HTMLCreator.GetBanner), so its
+                            // bytes are written in that code page.
+                            Encoding defEnc = Encoding.GetEncoding(1251);
                             byte[] info = defEnc.GetBytes(htmlSource.ToString());
                             file.Write(info, 0, info.Length);
                             file.Close();
