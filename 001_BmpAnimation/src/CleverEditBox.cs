@@ -80,6 +80,9 @@ namespace BmpAnimation
                 // Digits mode skips all key filtering here; its content is validated only
                 // afterwards in TextChanged.
                 if (dataType == En_CEB_DataType.Digits) return base.ProcessCmdKey(ref msg, keyData); 
+                // Any text passes; CEB_NumDigDat goes on to the filter below, which lets digits
+                // and the editing keys through.
+                if (dataType == En_CEB_DataType.CEB_StrDat) return base.ProcessCmdKey(ref msg, keyData);
                 if (excludeKeys.Contains(keyData)) return base.ProcessCmdKey(ref msg, keyData);
                 switch (keyData)
                 {
@@ -307,6 +310,9 @@ namespace BmpAnimation
         {
             switch (dataType)
             {
+                // A digit string has no number to show: the text a box had in another mode
+                // (e.g. "0x00000000" of a mask) is cleared.
+                case En_CEB_DataType.cdt_E1_Line:
                 case En_CEB_DataType.Digits:
                     Text = "";
                     break;
@@ -467,7 +473,7 @@ namespace BmpAnimation
                 else return; // все остальные типы - запрещают сразу нулевую длину строки
             }
             // не доходя до начала необходимо определить, присутствует ли в числе более одной десятичной запятой
-            if (Text.LastIndexOf(',') != Text.IndexOf(','))
+            if (dataType != En_CEB_DataType.CEB_StrDat && Text.LastIndexOf(',') != Text.IndexOf(','))
             {
                 ep = new ErrorProvider();
                 ep.SetError(this, "Число не может содержать более одной десятичной запятой");

@@ -20,6 +20,21 @@ namespace BmpAnimation{
 		Float,
 		Hex,
 		Digits,		
+		// The modes of TRouteNumbersAddForm's search boxes: CEB_NumDigDat takes digits only
+		// (a trunk's hardware number "00123"), CEB_StrDat any text (a trunk group number).
+		CEB_NumDigDat,
+		CEB_StrDat,
+		// The modes of the E1 number tables (TE1_InCommingForm*, TE1_OutCommingForm_v2). Those
+		// that mean an old mode take its value: cdt_Int and kByte (the connection limit 1-30) are
+		// Int, cdt_Psevdo_SL (the mask of a number's E1 lines, 8 hex digits) is Hex, kHexBin (the
+		// read-only list of subscribers, text set from code) is Any. cdt_E1_Line, a number of an
+		// E1 stream or a command, takes digits only; kMAC, the outgoing number, is the same mode.
+		cdt_Int = Int,
+		kByte = Int,
+		cdt_Psevdo_SL = Hex,
+		kHexBin = Any,
+		cdt_E1_Line = 7,
+		kMAC = cdt_E1_Line,
 	}
 	
 }

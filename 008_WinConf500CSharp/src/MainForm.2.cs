@@ -894,6 +894,7 @@ namespace WinConf500_CSharp
 				tableChoiceForm.SetDefaultMode(true);
 				// ShowDialog is modal, so the main window is blocked until the chooser closes.
 				tableChoiceForm.ShowDialog();
+				RefreshStatusInfo();
 		}
 
 

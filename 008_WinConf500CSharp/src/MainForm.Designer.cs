@@ -15,6 +15,10 @@ namespace WinConf500_CSharp
 		private System.Windows.Forms.MenuItem writeATSMenuItem;
 		private System.Windows.Forms.MenuItem readRemoteATSMenuItem;
 		private System.Windows.Forms.MenuItem menuItem31;
+		private System.Windows.Forms.MenuItem serviceMenuItem;
+		private System.Windows.Forms.MenuItem optionsMenuItem;
+		private System.Windows.Forms.MenuItem errorDumpMenuItem;
+		private System.Windows.Forms.MenuItem soundMenuItem;
 		private System.Windows.Forms.Panel leftPanel;
 		private System.Windows.Forms.TreeView treeView1;
 		private System.Windows.Forms.Label statusInfoLabel;
@@ -63,6 +67,10 @@ namespace WinConf500_CSharp
 			this.writeATSMenuItem = new System.Windows.Forms.MenuItem();
 			this.readRemoteATSMenuItem = new System.Windows.Forms.MenuItem();
 			this.menuItem31 = new System.Windows.Forms.MenuItem();
+			this.serviceMenuItem = new System.Windows.Forms.MenuItem();
+			this.optionsMenuItem = new System.Windows.Forms.MenuItem();
+			this.errorDumpMenuItem = new System.Windows.Forms.MenuItem();
+			this.soundMenuItem = new System.Windows.Forms.MenuItem();
 			this.leftPanel = new System.Windows.Forms.Panel();
 			this.treeView1 = new System.Windows.Forms.TreeView();
 			this.statusInfoLabel = new System.Windows.Forms.Label();
@@ -86,7 +94,8 @@ namespace WinConf500_CSharp
 			// 
 			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.fileMenuItem,
-				this.atsMenuItem});
+				this.atsMenuItem,
+				this.serviceMenuItem});
 			// 
 			// fileMenuItem
 			// 
@@ -124,6 +133,20 @@ namespace WinConf500_CSharp
 			this.readRemoteATSMenuItem.Click += new System.EventHandler(this.tableChoiceMenuItem_Click);
 			this.menuItem31.Text = "Установка заводских параметров...";
 			this.menuItem31.Click += new System.EventHandler(this.menuItem31_Click);
+			// 
+			// serviceMenuItem
+			// 
+			this.serviceMenuItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+				this.optionsMenuItem,
+				this.errorDumpMenuItem,
+				this.soundMenuItem});
+			this.serviceMenuItem.Text = "Сервис";
+			this.optionsMenuItem.Text = "Параметры...";
+			this.optionsMenuItem.Click += new System.EventHandler(this.optionsMenuItem_Click);
+			this.errorDumpMenuItem.Text = "Дамп внутренней статистики...";
+			this.errorDumpMenuItem.Click += new System.EventHandler(this.errorDumpMenuItem_Click);
+			this.soundMenuItem.Text = "Звуковые фрагменты...";
+			this.soundMenuItem.Click += new System.EventHandler(this.soundMenuItem_Click);
 			// 
 			// leftPanel
 			// 
@@ -267,6 +290,8 @@ namespace WinConf500_CSharp
 			this.listView1.TabIndex = 3;
 			this.listView1.View = System.Windows.Forms.View.Details;
 			this.listView1.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listView1_ColumnClick);
+			this.listView1.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+			this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
 			// 
 			// universalTextBox
 			// 

@@ -174,7 +174,10 @@ namespace WinConf500_CSharp
         {
             if (hiLevelIO == null)
                 SetIO(new CHiLevelIO());
-            hiLevelIO.Open(options.nComm);
+            if (options.connectType == TOptions.ConnectType.Network)
+                hiLevelIO.Open(options.ipAddress, options.ipPort);
+            else
+                hiLevelIO.Open(options.nComm);
         }
 
         void SetIO(CHiLevelIO io)

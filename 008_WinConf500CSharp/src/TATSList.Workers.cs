@@ -47,16 +47,20 @@ namespace WinConf500_CSharp
 
         /// <summary>
         /// "Запись данных в АТС": the chosen tables of the current image that are marked for
-        /// writing.
+        /// writing, and the all-system settings, whose box the window keeps ticked in this mode
+        /// (TAllSysForm marks only the image Changed).
         /// </summary>
         public void WriteToATS(object param)
         {
             C_Params p = (C_Params)param;
+            TATSData image = currentATSData;
             try
             {
-                currentATSData.InitializeComm(options);
-                List<TAbstractATSTable> tables = currentATSData.Tables(p.tableChoice);
-                tables.RemoveAll(delegate(TAbstractATSTable t) { return !t.GetGlobalFlag(); });
+                if (image == null)
+                    throw new ApplicationException("ничего не загружено.");
+                image.InitializeComm(options);
+                List<TAbstractATSTable> tables = image.Tables(p.tableChoice);
+                tables.RemoveAll(delegate(TAbstractATSTable t) { return t != image.allSys && !t.GetGlobalFlag(); });
                 ExchangeTables(p, tables, ATSRW.Write);
             }
             catch (ThreadAbortException)
@@ -68,7 +72,7 @@ namespace WinConf500_CSharp
             }
             finally
             {
-                Finish(p, currentATSData.hiLevelIO);
+                Finish(p, image == null ? null : image.hiLevelIO);
             }
         }
 

@@ -375,8 +375,8 @@ namespace WinConf500_CSharp
 		/// </summary>
 		private void eb_TextChanged(object sender, EventArgs e)
 		{
-			TE1_OutComingNum.TUserStruct oNums = new TE1_OutComingNum.TUserStruct();
-			List<TE1_OutComingNum.TE1_OutNum> onum_list = new List<TE1_OutComingNum.TE1_OutNum>();
+			TATSData.TE1_OutComingNum.TUserStruct oNums = new TATSData.TE1_OutComingNum.TUserStruct();
+			List<TATSData.TE1_OutComingNum.TE1_OutNum> onum_list = new List<TATSData.TE1_OutComingNum.TE1_OutNum>();
 			int out_num = 0;
 			int kl;
 			foreach (Line l in Lines)
@@ -402,7 +402,7 @@ namespace WinConf500_CSharp
 				catch
 				{ }
 			}
-			oNums = new TE1_OutComingNum.TUserStruct();
+			oNums = new TATSData.TE1_OutComingNum.TUserStruct();
 			onum_list.CopyTo(0, oNums.Recs, 0, onum_list.Count);
 			oNums.rec_count = Convert.ToUInt16(onum_list.Count);
 			//если известны параметры Е1, то берем длину оттуда, иначе из параметров таблицы
@@ -697,8 +697,8 @@ namespace WinConf500_CSharp
 
 		private bool Apply()
 		{
-			TE1_OutComingNum.TUserStruct oNums = new TE1_OutComingNum.TUserStruct();
-			List<TE1_OutComingNum.TE1_OutNum> onum_list = new List<TE1_OutComingNum.TE1_OutNum>();
+			TATSData.TE1_OutComingNum.TUserStruct oNums = new TATSData.TE1_OutComingNum.TUserStruct();
+			List<TATSData.TE1_OutComingNum.TE1_OutNum> onum_list = new List<TATSData.TE1_OutComingNum.TE1_OutNum>();
 			int out_num = 0;
 			foreach (Line l in Lines)
 			{
@@ -723,7 +723,7 @@ namespace WinConf500_CSharp
 					}
 					if (l.NumberCEB.Text != "")
 					{
-						oNums.Recs[index].outnum = l.NumberCEB.Text;
+						oNums.Recs[index].outnum = atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix + l.NumberCEB.Text;
 						oNums.Recs[index].lim = Convert.ToByte(l.NumberCountCEB.Text);
 						if (l.ChBox.Checked)
 						{
@@ -737,7 +737,7 @@ namespace WinConf500_CSharp
 				catch
 				{ }
 			}
-			oNums = new TE1_OutComingNum.TUserStruct();
+			oNums = new TATSData.TE1_OutComingNum.TUserStruct();
 			onum_list.CopyTo(0, oNums.Recs, 0, onum_list.Count);
 			oNums.rec_count = Convert.ToUInt16(onum_list.Count);
 			//если известны параметры Е1, то берем длину оттуда, иначе из параметров таблицы

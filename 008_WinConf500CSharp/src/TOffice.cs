@@ -1,6 +1,5 @@
 using TATSData;
 using System.Data.Common;
-using WinConf500_CSharp.Properties;
 using System.Windows.Forms;
 using WinConf500_CSharp.VoIP.MXMTrunks;
 

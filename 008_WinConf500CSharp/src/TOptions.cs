@@ -78,6 +78,17 @@ namespace WinConf500_CSharp
         /// Места окон (TRecoveryFormsParam) по имени формы.
         /// </summary>
         public Dictionary<string, Rectangle> formsBounds = new Dictionary<string, Rectangle>();
+        /// <summary>
+        /// Способ связи с АТС: COM-порт nComm, сетевая станция ipAddress:ipPort (InitializeComm)
+        /// или база данных выбранного профиля (mycon).
+        /// </summary>
+        public enum ConnectType { COM, Network, Database }
+        public ConnectType connectType = ConnectType.COM;
+        /// <summary>
+        /// Выбранная сетевая станция из списка WinConf500IP.cfg.
+        /// </summary>
+        public string ipAddress = "";
+        public int ipPort = 2000;
 
         public TOptions()
         {
@@ -86,6 +97,22 @@ namespace WinConf500_CSharp
 
             if (File.Exists(SettingsFileName))
                 ReadParam();
+
+            // Профиль базы данных, выбранный в окне параметров, ищется по имени в WinConf500DB.cfg.
+            if (connectType == ConnectType.Database)
+            {
+                foreach (string profile in TOptionsForm.ReadDBProfiles(startDir))
+                    if (TOptionsForm.DBProfileName(profile) == name)
+                        connectionstring = profile;
+                try
+                {
+                    OpenDB();
+                }
+                catch (Exception)
+                {
+                    // База данных недоступна: окно чтения удаленной АТС сообщит об ошибке.
+                }
+            }
         }
 
         private string SettingsFileName
@@ -126,6 +153,9 @@ namespace WinConf500_CSharp
                         case "saveFileNameComment": saveFileNameComment = value; break;
                         case "runIEForReport": runIEForReport = bool.Parse(value); break;
                         case "warningOnEmptyDirectionTable": warningOnEmptyDirectionTable = bool.Parse(value); break;
+                        case "connectType": connectType = (ConnectType)Enum.Parse(typeof(ConnectType), value); break;
+                        case "ipAddress": ipAddress = value; break;
+                        case "ipPort": ipPort = int.Parse(value); break;
                     }
                 }
                 catch (Exception)
@@ -165,6 +195,9 @@ namespace WinConf500_CSharp
             lines.Add("saveFileNameComment=" + saveFileNameComment);
             lines.Add("runIEForReport=" + runIEForReport);
             lines.Add("warningOnEmptyDirectionTable=" + warningOnEmptyDirectionTable);
+            lines.Add("connectType=" + connectType);
+            lines.Add("ipAddress=" + ipAddress);
+            lines.Add("ipPort=" + ipPort);
             foreach (KeyValuePair<string, Rectangle> fb in formsBounds)
                 lines.Add("form." + fb.Key + "=" + fb.Value.X + ";" + fb.Value.Y + ";" + fb.Value.Width + ";" + fb.Value.Height);
 

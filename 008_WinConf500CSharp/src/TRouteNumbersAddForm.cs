@@ -337,7 +337,7 @@ namespace WinConf500_CSharp
                     ListViewItem listViewItem2 = this.SL_listView.FindItemWithText(this.num.Substring(this.num.Length - 6, 6));
                     if (listViewItem2 != null && listViewItem2.Tag != null)
                     {
-                        if ((int)listViewItem2.Tag > 25)
+                        if (listViewItem2.Index > 25)
                         {
                             this.SL_listView.TopItem = listViewItem2;
                         }
@@ -437,7 +437,7 @@ namespace WinConf500_CSharp
                 ListViewItem listViewItem = this.SL_listView.FindItemWithText(tPort.SLAppNum);
                 if (listViewItem != null)
                 {
-                    this.SL_listView.EnsureVisible((int)listViewItem.Tag);
+                    this.SL_listView.EnsureVisible(listViewItem.Index);
                     this.SLEditBox.Text = "";
                     this.SL_listView.Focus();
                     listViewItem.Selected = true;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Types;
 using OtherFunc;
-using ATSData;
-using Common;
 
 namespace WinConf500_CSharp
 {
@@ -300,7 +298,6 @@ namespace WinConf500_CSharp
             this.panel2.Controls.Add(this.groupBox2);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.MaximumSize = new System.Drawing.Size(544, 503);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(544, 480);
             this.panel2.TabIndex = 7;

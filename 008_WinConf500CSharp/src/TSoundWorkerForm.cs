@@ -45,6 +45,24 @@ namespace WinConf500_CSharp
         private System.Windows.Forms.HelpProvider helpProvider1;
         private System.Windows.Forms.ToolStripButton toolStripButton1;
 
+        public TSoundWorkerForm()
+        {
+            InitializeComponent();
+            this.TrackBarTimer.Tick += new System.EventHandler(this.TrackBarTimer_Tick);
+
+            // Without Windows Media Player the player cannot be made: Player stays null and the
+            // form works in the limited mode that TSoundWorkerForm_Load announces.
+            try
+            {
+                Player = new WMPLib.WindowsMediaPlayer();
+                Player.PlayStateChange += new WMPLib._WMPOCXEvents_PlayStateChangeEventHandler(this.Player_PlayStateChange);
+            }
+            catch (Exception)
+            {
+                Player = null;
+            }
+        }
+
         public TOptions Options
         {
             get

@@ -927,7 +927,9 @@ namespace WinConf500_CSharp
                 case "Создание отчета":
                     saveFileDialog1.DefaultExt = "html";
                     saveFileDialog1.Filter = "HTML|*.html";
-                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                    if (atsList.currentATSData == null)
+                        MessageBox.Show("Ничего не загружено.");
+                    else if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         C_ReportBuilder reportBuilder = new C_ReportBuilder(atsList.currentATSData);
                         StringBuilder htmlSource = reportBuilder.BuildReport();
@@ -1152,8 +1154,8 @@ namespace WinConf500_CSharp
                         fileCommentTextBox.Text = atsList.currentATSData.comment;
                     } else {
                         MessageBox.Show("Сохранять в файле нечего.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // With nothing to save, the form is disposed directly from Load.
-                        this.Dispose();
+                        // With nothing to save, the form is closed directly from Load.
+                        this.Close();
                     }
                     break;
                 case "Чтение АТС":
@@ -1181,8 +1183,8 @@ namespace WinConf500_CSharp
                     fileCommentTextBox.Enabled = false;
                     fileCommentTextBox.Visible = false;
                     this.SetAllCheckBox(true);
-                    // When there are no dial_COM tables, RefreshApps closes the form from inside
-                    // Load.
+                    // When there are no dial_COM tables or the database cannot be read, RefreshApps
+                    // closes the form from inside Load.
                     RefreshApps();
                     break;
                 case "Запись данных в удаленную АТС":
@@ -1261,6 +1263,7 @@ namespace WinConf500_CSharp
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                Close();
             }
         }
 
@@ -1351,6 +1354,8 @@ namespace WinConf500_CSharp
 				CTAForm.Text = "Список СЛ для записи в АТС.";
 				CTAForm.tableObject = atsList.currentATSData.sl;
 				CTAForm.ShowDialog();
+				if (atsList.currentATSData.sl != null)
+					this.slCheckBox.Checked = atsList.currentATSData.sl.GetGlobalFlag();
 			}
 		}
 
@@ -1678,6 +1683,7 @@ namespace WinConf500_CSharp
                 }
                 else mycr0.Close();
             }
+            else mycr0.Close();
         }
 
         private void VoipButton_Click(object sender, EventArgs e)

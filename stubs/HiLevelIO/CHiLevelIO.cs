@@ -5,6 +5,8 @@
 // only when its folder exists. What a real PBX reports and no program writes comes from plain
 // text files in that folder: status.txt (name and versions), structure.txt (the boards) and
 // err_dump_main.txt / err_dump_tarif.txt (the error dumps of the main program and the tariff unit).
+// A voice fragment (MUSIC_* codes) is received block by block into music_stream.bin and kept,
+// once its stream is closed, as music_fragment.bin; the status and info answers are their lengths.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +22,13 @@ namespace HiLevelIO
         const ushort ATS_STRUCTURE = 0xF002;
         const ushort ERR_DUMP = 0xF203;
         const ushort TARIF_ERR_DUMP = 0x1090;
+        const ushort MUSIC_RESET_STREAMS = 0x1080;
+        const ushort MUSIC_GET_INFO = 0x1081;
+        const ushort MUSIC_GET_STATUS = 0x1082;
+        const ushort MUSIC_WR_BLOCK = 0x1288;
+        const ushort MUSIC_CLOSE_STREAM = 0x1289;
+        const ushort MUSIC_DELETE_FRAGMENT = 0x128A;
+        const int MUSIC_FRAGMENT_LENGTH = 256;
 
         string folder;
 
@@ -84,6 +93,10 @@ namespace HiLevelIO
                 return ReadErrorDump("err_dump_main.txt", code2);
             if (code1 == TARIF_ERR_DUMP)
                 return ReadErrorDump("err_dump_tarif.txt", code2);
+            if (code1 == MUSIC_GET_STATUS)
+                return FileLength("music_stream.bin");
+            if (code1 == MUSIC_GET_INFO)
+                return FileLength("music_fragment.bin");
             string file = TableFile(code1, code2);
             return File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
         }
@@ -91,7 +104,42 @@ namespace HiLevelIO
         public void WriteTable(ushort code1, ushort code2, byte[] data)
         {
             CheckOpen();
-            File.WriteAllBytes(TableFile(code1, code2), data);
+            if (code1 == MUSIC_RESET_STREAMS || code1 == MUSIC_WR_BLOCK || code1 == MUSIC_CLOSE_STREAM || code1 == MUSIC_DELETE_FRAGMENT)
+                WriteMusic(code1, code2, data);
+            else
+                File.WriteAllBytes(TableFile(code1, code2), data);
+        }
+
+        /// <summary>
+        /// Voice fragment: reset drops the open stream, block code2 goes to its place in the
+        /// stream, close keeps the stream as the fragment, delete drops the fragment.
+        /// </summary>
+        void WriteMusic(ushort code1, ushort code2, byte[] data)
+        {
+            string stream = Path.Combine(folder, "music_stream.bin");
+            string fragment = Path.Combine(folder, "music_fragment.bin");
+            if (code1 == MUSIC_RESET_STREAMS)
+                File.Delete(stream);
+            else if (code1 == MUSIC_WR_BLOCK)
+                using (FileStream file = new FileStream(stream, FileMode.OpenOrCreate))
+                {
+                    file.Position = code2 * MUSIC_FRAGMENT_LENGTH;
+                    file.Write(data, 0, data.Length);
+                }
+            else if (code1 == MUSIC_CLOSE_STREAM)
+            {
+                File.Delete(fragment);
+                File.Move(stream, fragment);
+            }
+            else
+                File.Delete(fragment);
+        }
+
+        /// <summary>The length of a file of the PBX's folder (0 without it), 4 bytes.</summary>
+        byte[] FileLength(string name)
+        {
+            string path = Path.Combine(folder, name);
+            return BitConverter.GetBytes(File.Exists(path) ? (int)new FileInfo(path).Length : 0);
         }
 
         void CheckOpen()

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CHiLevelIO;
-using RuMsgBox;
 
-using WinConf500_CSharp.VoIP.Asterisk.Components;
 using WinConf500_CSharp.VoIP.Asterisk.NumberPlane;
 
 namespace WinConf500_CSharp.VoIP.Asterisk.Accounts

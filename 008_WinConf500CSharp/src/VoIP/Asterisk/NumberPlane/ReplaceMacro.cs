@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using WinConf500_CSharp.VoIP.Asterisk.NumberPlane;
 
-using VirtualNetworkPanel.Patterns;
-using VirtualNetworkPanel.Patterns.AsteriskBuilders.NumberPlane;
 #endregion
 
 namespace WinConf500_CSharp.VoIP.Asterisk.NumberPlane

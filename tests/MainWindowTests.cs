@@ -1,0 +1,152 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Types;
+using Xunit;
+
+namespace Tests
+{
+    using WinConf500_CSharp;
+
+    public class MainWindowTests : IClassFixture<StandInPbx>
+    {
+        MainForm mf = new MainForm();
+        string dir = Environment.GetEnvironmentVariable("MXM500_PBX_DIR") + "/";
+
+        public MainWindowTests(StandInPbx pbx) => mf.Show();
+
+        static T Get<T>(Control f, string n) where T : Control => (T)f.Controls.Find(n, true)[0];
+        static void Click(Form f, string n) => Get<Button>(f, n).PerformClick();
+        static bool Ticked(Form f, string n) => Get<CheckBox>(f, n + "CheckBox").Checked;
+        static TATSData Rename(TATSData i) { i.names.SetERName("Secr", "Секретарь", "2010"); return i; }
+        string Name2010 => mf.atsList.currentATSData.names.GetRName("2010");
+
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++, Thread.Sleep(100))
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        // As the menu opens it; a timer answers its file dialog or message box.
+        Form Choice(string mode, string file = null, Action<Form> choose = null)
+        {
+            var f = new TTableChoiceForm { atsList = mf.atsList, Text = mode, mainForm = mf };
+            f.SetDefaultMode(mode == "Установка заводских параметров");
+            f.Show();
+            choose?.Invoke(f);
+            var t = new System.Windows.Forms.Timer { Interval = 99, Enabled = file != null };
+            t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList().ForEach(d =>
+            {
+                t.Stop();
+                d.Controls.OfType<ComboBox>().ToList().ForEach(c => c.Text = file);
+                d.AcceptButton.PerformClick();
+            });
+            Click(f, "okButton");
+            Pump(() => f.IsDisposed || Get<Button>(f, "okButton").Enabled);
+            return f;
+        }
+
+        TATSData Read()
+        {
+            Choice("Чтение АТС").Close();
+            return mf.atsList.currentATSData;
+        }
+
+        void Call(string m, EventArgs e) => typeof(MainForm).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mf, new object[] { null, e });
+
+        TreeNode SLNode => Get<TreeView>(mf, "treeView1").Nodes[6].Nodes[0];
+
+        [Fact]
+        public void MainFormStartsWithTheTreeGreyed()
+        {
+            Assert.Equal(Color.LightGray, SLNode.ForeColor);
+        }
+
+        [Fact]
+        public void ANewImageShowsInTheImageListAndEnablesTheTree()
+        {
+            var f = new TNewATSForm { atsList = mf.atsList, mainForm = mf };
+            f.Show();
+            Get<GroupBox>(f, "groupBox000").Tag = PlateType.ptSA101;
+            Click(f, "okButton");
+            Assert.StartsWith("MXM500. Создана", Get<ListView>(mf, "atsImageListView").Items[0].Text);
+            Assert.Equal(SystemColors.ControlText, SLNode.ForeColor);
+        }
+
+        [Fact]
+        public void ATreeNodeDoubleClickListsItsTable()
+        {
+            Read();
+            Rectangle r = (Get<TreeView>(mf, "treeView1").SelectedNode = SLNode).Bounds;
+            Call("treeView1_MouseDown", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0));
+            Call("treeView1_DoubleClick", null);
+            Assert.Same("SL", mf.listView1.Tag);
+            Assert.Equal(15, mf.listView1.Items.Count);
+        }
+
+        [Fact]
+        public void AReadFromThePbxGivesAnImageWithItsTables()
+        {
+            TATSData image = Read();
+            Assert.Equal("MXM500 Офис", image.status.atsName);
+            Assert.True(image.sl.IsUserDataPresent() && image.al.IsUserDataPresent());
+        }
+
+        [Fact]
+        public void AChangedTableWrittenAndReadBackShowsTheChange()
+        {
+            TATSData image = Rename(Read());
+            image.names.SetAllChanges(true, true);
+            Choice("Запись данных в АТС", null, f => Assert.True(Ticked(f, "names") && !Ticked(f, "al")));
+            Assert.NotSame(image, Read());
+            Assert.Equal("Секретарь", Name2010);
+        }
+
+        [Fact]
+        public void AFileSavedAndOpenedGivesEqualTables()
+        {
+            TATSData image = Rename(Read());
+            Choice("Запись данных в файл", dir + "a.mxm500");
+            Choice("Чтение файла", dir + "a.mxm500");
+            Assert.NotSame(image, mf.atsList.currentATSData);
+            Assert.Equal("Секретарь", Name2010);
+        }
+
+        [Fact]
+        public void FactoryDefaultsResetTheChosenTables()
+        {
+            TATSData image = Rename(Read());
+            image.prgNum.userArray[0].port.prgNum = "10500";
+            Choice("Установка заводских параметров", "", f => { Click(f, "selectButton"); Get<CheckBox>(f, "namesCheckBox").Checked = true; });
+            Assert.Equal("", Name2010);
+            Assert.Equal("10500", image.prgNum.userArray[0].port.prgNum);
+        }
+
+        [Fact]
+        public void AReportFileIsWritten()
+        {
+            Read();
+            Environment.SetEnvironmentVariable("IEXPLORE_LOG", dir + "ie.log");
+            Environment.SetEnvironmentVariable("PATH", TestPaths.Root + "/stubs:" + Environment.GetEnvironmentVariable("PATH"));
+            Choice("Создание отчета", dir + "r.html");
+            Assert.Contains("MXM500", File.ReadAllText(dir + "r.html"));
+            Pump(() => File.Exists(dir + "ie.log") && File.ReadAllText(dir + "ie.log") == dir + "r.html\n");
+        }
+
+        [Fact]
+        public void TAllSysFormOkChangesAllSys()
+        {
+            TATSData image = Read();
+            var f = new TAllSysForm { atsList = mf.atsList, mainForm = mf };
+            f.Show();
+            Get<CheckBox>(f, "longRingCheckBox").Checked = true;
+            Click(f, "okButton");
+            Assert.True(f.IsDisposed && image.allSys.LongRing && image.Changed);
+        }
+    }
+}
