@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Types;
 using Xunit;
 
@@ -14,13 +13,6 @@ namespace Tests
         public ALTablesTests()
         {
             atsList.options.nComm = 1;
-        }
-
-        static byte[] Bytes(object records)
-        {
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, records);
-            return stream.ToArray();
         }
 
         [Fact]
@@ -58,11 +50,11 @@ namespace Tests
             read.prgNum.ReadATS();
             read.names.ReadATS();
             read.staKeys.ReadATS();
-            Assert.Equal(Bytes(image.al.userArray), Bytes(read.al.userArray));
-            Assert.Equal(Bytes(image.groupAL.userArray), Bytes(read.groupAL.userArray));
-            Assert.Equal(Bytes(image.prgNum.userArray), Bytes(read.prgNum.userArray));
-            Assert.Equal(Bytes(image.names.userArray), Bytes(read.names.userArray));
-            Assert.Equal(Bytes(image.staKeys.userArray), Bytes(read.staKeys.userArray));
+            Assert.Equal(TestPaths.Bytes(image.al.userArray), TestPaths.Bytes(read.al.userArray));
+            Assert.Equal(TestPaths.Bytes(image.groupAL.userArray), TestPaths.Bytes(read.groupAL.userArray));
+            Assert.Equal(TestPaths.Bytes(image.prgNum.userArray), TestPaths.Bytes(read.prgNum.userArray));
+            Assert.Equal(TestPaths.Bytes(image.names.userArray), TestPaths.Bytes(read.names.userArray));
+            Assert.Equal(TestPaths.Bytes(image.staKeys.userArray), TestPaths.Bytes(read.staKeys.userArray));
             Assert.Equal("W(1.5)8P0*#", read.al.userArray[3].autoDial);
             Assert.Equal("1000", read.staKeys.userArray[1].keys[9]);
         }

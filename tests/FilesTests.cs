@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,13 +31,6 @@ namespace Tests
             return image;
         }
 
-        static byte[] Bytes(object records)
-        {
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, records);
-            return stream.ToArray();
-        }
-
         [Fact]
         public void ChosenTablesSavedToAFileComeBackInANewImage()
         {
@@ -57,10 +49,10 @@ namespace Tests
             Assert.Equal(TypeImage.file, read.typeImage);
             Assert.Equal("Офис, этаж 2", read.comment);
             Assert.Equal("MXM500 Офис", read.status.atsName);
-            Assert.Equal(Bytes(image.atsStructure.userArray), Bytes(read.atsStructure.userArray));
+            Assert.Equal(TestPaths.Bytes(image.atsStructure.userArray), TestPaths.Bytes(read.atsStructure.userArray));
             Assert.Equal("Бухгалтерия", read.tableNames.GetDirectionTableName(3));
-            Assert.Equal(Bytes(image.prgNum.userArray), Bytes(read.prgNum.userArray));
-            Assert.Equal(Bytes(image.names.userArray), Bytes(read.names.userArray));
+            Assert.Equal(TestPaths.Bytes(image.prgNum.userArray), TestPaths.Bytes(read.prgNum.userArray));
+            Assert.Equal(TestPaths.Bytes(image.names.userArray), TestPaths.Bytes(read.names.userArray));
             Assert.Same(read.atsStructure, read.names.atsStructure);
             Assert.Same(atsList.hiLevelIO, read.prgNum.hiLevelIO);
             // Not chosen on reading, or not in the file: the table is there without data.

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Types;
 using Xunit;
 
@@ -16,13 +15,6 @@ namespace Tests
         public OtherTablesTests()
         {
             atsList.options.nComm = 1;
-        }
-
-        static byte[] Bytes(object records)
-        {
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, records);
-            return stream.ToArray();
         }
 
         [Fact]
@@ -61,10 +53,10 @@ namespace Tests
             read.route_numbers.ReadATS();
             read.quick_conf.ReadATS();
             read.ipSettings.ReadATS();
-            Assert.Equal(Bytes(image.routing_plans.userArray), Bytes(read.routing_plans.userArray));
-            Assert.Equal(Bytes(image.route_numbers.userList), Bytes(read.route_numbers.userList));
-            Assert.Equal(Bytes(image.quick_conf.userList), Bytes(read.quick_conf.userList));
-            Assert.Equal(Bytes(image.ipSettings.userArray), Bytes(read.ipSettings.userArray));
+            Assert.Equal(TestPaths.Bytes(image.routing_plans.userArray), TestPaths.Bytes(read.routing_plans.userArray));
+            Assert.Equal(TestPaths.Bytes(image.route_numbers.userList), TestPaths.Bytes(read.route_numbers.userList));
+            Assert.Equal(TestPaths.Bytes(image.quick_conf.userList), TestPaths.Bytes(read.quick_conf.userList));
+            Assert.Equal(TestPaths.Bytes(image.ipSettings.userArray), TestPaths.Bytes(read.ipSettings.userArray));
             Assert.Equal("00 002", read.route_numbers.userList[0].sl.SLAppNum);
             Assert.Equal(ports.Count, read.quick_conf.userList[1].portList.Count);
             Assert.Equal(9000, read.ipSettings.userArray[1].SipTrunksConf.SipTrunks[19].RtpPort);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -27,13 +26,6 @@ namespace Tests
             atsList.options.workingtable = "dial_COM1_1";
             atsList.options.nComm = 1;
             atsList.options.OpenDB();
-        }
-
-        static byte[] Bytes(object records)
-        {
-            MemoryStream stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, records);
-            return stream.ToArray();
         }
 
         /// <summary>Rows the form's SQL finds, waiting up to 30 s for count of them.</summary>
@@ -83,9 +75,9 @@ namespace Tests
                 Assert.Same(image, atsList.listOfATSImage[0]);
                 Assert.Equal("Конфигурация из АТС", image.comment);
                 Assert.Equal("MXM500 Офис", image.status.atsName);
-                Assert.Equal(Bytes(pbx.atsStructure.userArray), Bytes(image.atsStructure.userArray));
-                Assert.Equal(Bytes(pbx.names.userArray), Bytes(image.names.userArray));
-                Assert.Equal(Bytes(pbx.prgNum.userArray), Bytes(image.prgNum.userArray));
+                Assert.Equal(TestPaths.Bytes(pbx.atsStructure.userArray), TestPaths.Bytes(image.atsStructure.userArray));
+                Assert.Equal(TestPaths.Bytes(pbx.names.userArray), TestPaths.Bytes(image.names.userArray));
+                Assert.Equal(TestPaths.Bytes(pbx.prgNum.userArray), TestPaths.Bytes(image.prgNum.userArray));
                 Assert.False(image.al.IsUserDataPresent());
                 Assert.Equal(new List<int> { 1, 3 }, progress);
             }

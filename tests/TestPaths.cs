@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
 // WinForms under Mono: one test at a time.
@@ -13,5 +14,13 @@ namespace Tests
 
         /// <summary>The checkout's root.</summary>
         public static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "../../../.."));
+
+        /// <summary>Records as the image file holds them, to compare them whole.</summary>
+        public static byte[] Bytes(object records)
+        {
+            MemoryStream stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, records);
+            return stream.ToArray();
+        }
     }
 }
