@@ -1,6 +1,5 @@
 using System;
 using COMM500;
-using Types;
 
 namespace WinConf500_CSharp
 {
@@ -9,36 +8,19 @@ namespace WinConf500_CSharp
         /// <summary>
         /// Таблицы наведения (таблица АТС DIRECTIONS_TABLE): 99 таблиц, в каждой до 64 АЛ. В АТС:
         /// списки АЛ таблиц подряд, каждый - серийные номера по 2 байта и 0xFFFF в конце.
+        /// Таблица с индексом i имеет номер i + 1.
         /// </summary>
         [Serializable]
-        public class TDirectionsTable : TAbstractATSTable
+        public class TDirectionsTable : TPortListsTable<TDirectionsTableData>
         {
-            [Serializable]
-            public class TUserStruct
-            {
-                public TPortList portArray = new TPortList();
-            }
-
-            /// <summary>
-            /// Таблица с индексом i имеет номер i + 1; null, пока данных нет.
-            /// </summary>
-            public TDirectionsTableData userArray;
-
             public TDirectionsTable(string tName, TStatus status_, TATSStructure atsStructure_)
-                : base(tName, status_, atsStructure_)
+                : base(tName, status_, atsStructure_, TCOMM500.DIRECTIONS_TABLE, 0)
             {
             }
 
-            public override bool IsUserDataPresent()
+            protected override TDirectionsTableData CreateData()
             {
-                return userArray != null;
-            }
-
-            public override void FillDefaultData()
-            {
-                userArray = new TDirectionsTableData(status.maxDirectionsNum);
-                for (int i = 0; i < userArray.Length; i++)
-                    userArray[i] = new TUserStruct();
+                return new TDirectionsTableData(status.maxDirectionsNum);
             }
 
             /// <summary>
@@ -47,29 +29,6 @@ namespace WinConf500_CSharp
             public int GetTableLengthInALs(int tableIdx)
             {
                 return userArray[tableIdx].portArray.Count;
-            }
-
-            /// <summary>
-            /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
-            /// </summary>
-            public override void ReadATS()
-            {
-                byte[] arr = ReadTable(TCOMM500.DIRECTIONS_TABLE, 0);
-                FillDefaultData();
-                if (arr.Length == 0)
-                    return;
-                TPortList[] lists = TPortListsCodec.FromBytes(arr, userArray.Length, PortType.AL, tName);
-                for (int i = 0; i < userArray.Length; i++)
-                    userArray[i].portArray = lists[i];
-            }
-
-            public override void WriteATS()
-            {
-                TPortList[] lists = new TPortList[userArray.Length];
-                for (int i = 0; i < userArray.Length; i++)
-                    lists[i] = userArray[i].portArray;
-                WriteTable(TCOMM500.DIRECTIONS_TABLE, 0, TPortListsCodec.ToBytes(lists));
-                globalFlag = false;
             }
         }
     }

@@ -6,7 +6,7 @@ namespace WinConf500_CSharp
     /// Таблицы наведения (TATSData.TDirectionsTable.userArray).
     /// </summary>
     [Serializable]
-    public class TDirectionsTableData : TTableData<TATSData.TDirectionsTable.TUserStruct>
+    public class TDirectionsTableData : TTableData<TPortListRecord>
     {
         public TDirectionsTableData(int length)
             : base(length)

@@ -6,7 +6,7 @@ namespace WinConf500_CSharp
     /// Группы ГГС (TATSData.TGGS.userArray).
     /// </summary>
     [Serializable]
-    public class TGGSData : TTableData<TATSData.TGGS.TUserStruct>
+    public class TGGSData : TTableData<TPortListRecord>
     {
         public TGGSData(int length)
             : base(length)

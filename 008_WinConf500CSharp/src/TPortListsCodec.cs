@@ -52,4 +52,74 @@ namespace WinConf500_CSharp
             return lists;
         }
     }
+
+    /// <summary>
+    /// Запись таблицы из списков портов: список портов.
+    /// </summary>
+    [Serializable]
+    public class TPortListRecord
+    {
+        public TPortList portArray = new TPortList();
+    }
+
+    /// <summary>
+    /// Таблица АТС из списков портов подряд (TPortListsCodec): таблицы наведения, карта ГГС.
+    /// </summary>
+    [Serializable]
+    public abstract class TPortListsTable<TData> : TAbstractATSTable where TData : TTableData<TPortListRecord>
+    {
+        readonly ushort code1, code2;
+
+        /// <summary>
+        /// null, пока данных нет.
+        /// </summary>
+        public TData userArray;
+
+        protected TPortListsTable(string tName, TStatus status_, TATSStructure atsStructure_, ushort code1_, ushort code2_)
+            : base(tName, status_, atsStructure_)
+        {
+            code1 = code1_;
+            code2 = code2_;
+        }
+
+        /// <summary>
+        /// Пустые записи в числе, которое у АТС этого статуса.
+        /// </summary>
+        protected abstract TData CreateData();
+
+        public override bool IsUserDataPresent()
+        {
+            return userArray != null;
+        }
+
+        public override void FillDefaultData()
+        {
+            userArray = CreateData();
+            for (int i = 0; i < userArray.Length; i++)
+                userArray[i] = new TPortListRecord();
+        }
+
+        /// <summary>
+        /// Читает таблицу из АТС; таблицу, которую в АТС ещё не записывали, - заводскую.
+        /// </summary>
+        public override void ReadATS()
+        {
+            byte[] arr = ReadTable(code1, code2);
+            FillDefaultData();
+            if (arr.Length == 0)
+                return;
+            TPortList[] lists = TPortListsCodec.FromBytes(arr, userArray.Length, PortType.AL, tName);
+            for (int i = 0; i < userArray.Length; i++)
+                userArray[i].portArray = lists[i];
+        }
+
+        public override void WriteATS()
+        {
+            TPortList[] lists = new TPortList[userArray.Length];
+            for (int i = 0; i < userArray.Length; i++)
+                lists[i] = userArray[i].portArray;
+            WriteTable(code1, code2, TPortListsCodec.ToBytes(lists));
+            globalFlag = false;
+        }
+    }
 }
