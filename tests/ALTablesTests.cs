@@ -37,6 +37,8 @@ namespace Tests
             image.staKeys.FillDefaultData();
             image.staKeys.userArray[1].keys[0] = "5";
             image.staKeys.userArray[1].keys[9] = "1000";
+            foreach (TAbstractATSTable t in new TAbstractATSTable[] { image.al, image.groupAL, image.staKeys })
+                t.SetAllChanges(true, false);
             image.al.WriteATS();
             image.groupAL.WriteATS();
             image.prgNum.WriteATS();
@@ -57,6 +59,20 @@ namespace Tests
             Assert.Equal(TestPaths.Bytes(image.staKeys.userArray), TestPaths.Bytes(read.staKeys.userArray));
             Assert.Equal("W(1.5)8P0*#", read.al.userArray[3].autoDial);
             Assert.Equal("1000", read.staKeys.userArray[1].keys[9]);
+        }
+
+        [Fact]
+        public void AnUnmarkedRecordKeepsWhatThePbxHolds()
+        {
+            TATSData image = StandInPbx.ReadImage(atsList);
+            image.al.ReadATS();
+            int group = image.al.userArray[1].group;
+            image.al.userArray[0].group = image.al.userArray[1].group = group + 1;
+            image.al.changes[0] = true;
+            image.al.WriteATS();
+            image.al.ReadATS();
+            Assert.Equal(group + 1, image.al.userArray[0].group);
+            Assert.Equal(group, image.al.userArray[1].group);
         }
 
         [Fact]

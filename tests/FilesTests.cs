@@ -84,7 +84,7 @@ namespace Tests
                 CheckedListBox list = (CheckedListBox)form.Controls.Find("entriesCheckedListBox", true)[0];
                 Assert.Equal(image.sl.userList.Count, list.Items.Count);
                 Assert.Equal("СЛ 00 000", list.Items[0]);
-                Assert.Equal(tick ? 0 : list.Items.Count, list.CheckedItems.Count);
+                Assert.Equal(tick ? 0 : 1, list.CheckedItems.Count);
                 for (int i = 0; i < list.Items.Count; i++)
                     list.SetItemChecked(i, tick && i == 2);
                 ((Button)form.Controls.Find("okButton", true)[0]).PerformClick();

@@ -82,11 +82,34 @@ namespace Tests
         public void ATreeNodeDoubleClickListsItsTable()
         {
             Read();
-            Rectangle r = (Get<TreeView>(mf, "treeView1").SelectedNode = SLNode).Bounds;
-            Call("treeView1_MouseDown", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0));
-            Call("treeView1_DoubleClick", null);
+            DoubleClick(SLNode);
             Assert.Same("SL", mf.listView1.Tag);
             Assert.Equal(15, mf.listView1.Items.Count);
+        }
+
+        void DoubleClick(TreeNode node)
+        {
+            Rectangle r = (Get<TreeView>(mf, "treeView1").SelectedNode = node).Bounds;
+            Call("treeView1_MouseDown", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0));
+            Call("treeView1_DoubleClick", null);
+        }
+
+        [Fact]
+        public void TheFlashNodeOfAnImageReadWithoutItShowsItsMessage()
+        {
+            Choice("Чтение АТС", null, f => Get<CheckBox>(f, "flashCheckBox").Checked = false).Close();
+            string shown = "";
+            var t = new System.Windows.Forms.Timer { Interval = 99, Enabled = true };
+            t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList().ForEach(d =>
+            {
+                t.Stop();
+                foreach (FieldInfo field in d.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                    shown += field.GetValue(d) as string;
+                d.Close();
+            });
+            DoubleClick(Get<TreeView>(mf, "treeView1").Nodes[4]);
+            Assert.StartsWith("Отсутствует таблица флешей", shown);
+            Assert.Empty(Application.OpenForms.OfType<TFlashForm>());
         }
 
         [Fact]
@@ -105,6 +128,38 @@ namespace Tests
             Choice("Запись данных в АТС", null, f => Assert.True(Ticked(f, "names") && !Ticked(f, "al")));
             Assert.NotSame(image, Read());
             Assert.Equal("Секретарь", Name2010);
+        }
+
+        [Fact]
+        public void ATableTickedInTheWriteWindowIsWrittenThoughNotMarked()
+        {
+            Read().flash.userArray[0].maxTime = 77;
+            Choice("Запись данных в АТС", null, f => Get<CheckBox>(f, "flashCheckBox").Checked = true);
+            Assert.Equal(77, Read().flash.userArray[0].maxTime);
+        }
+
+        [Fact]
+        public void ABoardUntickedInTheNamesWindowIsNotWrittenWhileTheOthersAre()
+        {
+            TATSData image = Read();
+            image.names.SetERName("Boss", "Шеф", "2010");
+            image.names.SetERName("Line", "Линия", "2221");
+            Choice("Запись данных в АТС", null, f =>
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 99, Enabled = true };
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
+                    Form d = Application.OpenForms.OfType<TChangedTablesForm>().First();
+                    var list = Get<CheckedListBox>(d, "entriesCheckedListBox");
+                    Assert.Equal(2, list.CheckedItems.Count);
+                    list.SetItemChecked(list.Items.IndexOf("Плата, порты 2010 - 2019"), false);
+                    Click(d, "okButton");
+                };
+                Click(f, "button3");
+            });
+            Assert.NotEqual("Шеф", Read().names.GetRName("2010"));
+            Assert.Equal("Линия", mf.atsList.currentATSData.names.GetRName("2221"));
         }
 
         [Fact]

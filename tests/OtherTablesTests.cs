@@ -45,6 +45,7 @@ namespace Tests
             Assert.False(image.routing_plans.GetGlobalFlag());
             image.route_numbers.WriteATS();
             image.quick_conf.WriteATS();
+            image.ipSettings.SetAllChanges(true, false);
             image.ipSettings.WriteATS();
             image.hiLevelIO.Close();
 

@@ -75,6 +75,7 @@ namespace Tests
             image.globalPhBook.FillDefaultData();
             image.globalPhBook.extNums[5] = "8P4951234567*";
             image.globalPhBook.extNums[299] = longNum;
+            image.globalPhBook.SetAllChanges(true, false);
             image.globalPhBook.WriteATS();
             image.bwLists.FillDefaultData();
             image.bwLists.whiteLists[23].Add("8495");

@@ -67,6 +67,9 @@ namespace Tests
             image.ggs.userArray[0].portArray.Add(Port("2017"));
             Assert.True(image.sl.GetGlobalFlag());
             image.sl.WriteATS();
+            image.slGroup.SetAllChanges(true, false);
+            image.directionsTable.SetAllChanges(true, false);
+            image.ggs.SetAllChanges(true, false);
             image.slGroup.WriteATS();
             image.directionsTable.WriteATS();
             image.df.WriteATS();

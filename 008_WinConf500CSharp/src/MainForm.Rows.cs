@@ -316,7 +316,7 @@ namespace WinConf500_CSharp
 					int num = Convert.ToInt32(item.Text);
 					int ix = (image.allSys.ExtNumsPlan == 3 ? num * 10 : num) - 700;
 					image.globalPhBook.extNums[ix] = text;
-					image.globalPhBook.SetAllChanges(true, true);
+					image.globalPhBook.changes[ix / OtherFunc.TCONST.MAX_NUMBER_IN_SUB_TABLE] = true;
 					image.Changed = true;
 				}
 				item.SubItems[editColumn].Text = text;

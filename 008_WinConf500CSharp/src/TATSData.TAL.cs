@@ -61,6 +61,7 @@ namespace WinConf500_CSharp
                     userArray[i] = new TUserStruct();
                     userArray[i].thisPort = ports[i];
                 }
+                changes = new bool[userArray.Length];
             }
 
             TUserStruct Find(ushort serialNum)
@@ -111,14 +112,16 @@ namespace WinConf500_CSharp
                     rec.priority = r.Next(-1, OtherFunc.TCONST.MAX_PRIORITY_NUMBER);
                     rec.autoDial = TOtherFunc.GetRandomDigitalString(r.Next(OtherFunc.TCONST.MAX_AUTO_DIAL_LENGTH + 1));
                 }
+                SetAllChanges(true, false);
             }
 
             public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * REC_LEN];
+                TUserStruct[] pbx = ((TAL)Unmarked()).userArray;
                 for (int i = 0; i < userArray.Length; i++)
                 {
-                    TUserStruct rec = userArray[i];
+                    TUserStruct rec = changes[i] ? userArray[i] : pbx[i];
                     int pos = i * REC_LEN;
                     TOtherFunc.Get2ByteFromWord(rec.thisPort.serialNum).CopyTo(arr, pos);
                     arr[pos + 2] = (byte)rec.group;
@@ -130,7 +133,7 @@ namespace WinConf500_CSharp
                     Array.Copy(dial, 0, arr, pos + AUTODIAL_POS, Math.Min(dial.Length, AUTODIAL_LEN));
                 }
                 WriteTable(TCOMM500.AL, 0, arr);
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -42,9 +42,10 @@ namespace WinConf500_CSharp
             }
 
             /// <summary>
-            /// Домофон с индексом i имеет номер i + 1; null, пока данных нет.
+            /// Домофон с индексом i имеет номер i + 1; исключение, пока данных нет.
             /// </summary>
-            public TDfData userArray;
+            public TDfData userArray { get { return Data(data); } set { data = value; } }
+            TDfData data;
 
             public TDf(string tName, TStatus status_, TATSStructure atsStructure_)
                 : base(tName, status_, atsStructure_)
@@ -53,7 +54,7 @@ namespace WinConf500_CSharp
 
             public override bool IsUserDataPresent()
             {
-                return userArray != null;
+                return data != null;
             }
 
             public override void FillDefaultData()

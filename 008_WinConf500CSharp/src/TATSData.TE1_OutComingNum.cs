@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using COMM500;
 using OtherFunc;
 
@@ -65,9 +64,14 @@ namespace WinConf500_CSharp
                     if (other == null || other.rec_count != rec_count || other.num_len != num_len || other.tab_len != tab_len)
                         return false;
                     for (int i = 0; i < rec_count; i++)
+                    {
                         if (Recs[i].outnum != other.Recs[i].outnum || Recs[i].lim != other.Recs[i].lim
-                            || !Recs[i].ports.SequenceEqual(other.Recs[i].ports))
+                            || Recs[i].ports.Count != other.Recs[i].ports.Count)
                             return false;
+                        for (int j = 0; j < Recs[i].ports.Count; j++)
+                            if (Recs[i].ports[j] != other.Recs[i].ports[j])
+                                return false;
+                    }
                     return true;
                 }
 

@@ -30,9 +30,10 @@ namespace WinConf500_CSharp
             }
 
             /// <summary>
-            /// По записи на тип порта (АЛ, СЛ, СТА, СТА_Д); null, пока данных таблицы нет.
+            /// По записи на тип порта (АЛ, СЛ, СТА, СТА_Д); исключение, пока данных таблицы нет.
             /// </summary>
-            public TFlashData userArray;
+            public TFlashData userArray { get { return Data(data); } set { data = value; } }
+            TFlashData data;
 
             public TFlash(string tName, TStatus status_, TATSStructure atsStructure_)
                 : base(tName, status_, atsStructure_)
@@ -41,7 +42,7 @@ namespace WinConf500_CSharp
 
             public override bool IsUserDataPresent()
             {
-                return userArray != null;
+                return data != null;
             }
 
             /// <summary>

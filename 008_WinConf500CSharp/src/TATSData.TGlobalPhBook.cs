@@ -40,6 +40,7 @@ namespace WinConf500_CSharp
                 extNums = new string[OtherFunc.TCONST.MAX_NUMBER_IN_GLOB_EXT_NUM];
                 for (int i = 0; i < extNums.Length; i++)
                     extNums[i] = "";
+                changes = new bool[SUBTABLES];
             }
 
             /// <summary>
@@ -96,12 +97,14 @@ namespace WinConf500_CSharp
             {
                 for (int sub = 0; sub < SUBTABLES; sub++)
                 {
+                    if (!changes[sub])
+                        continue;
                     byte[] arr = new byte[IN_SUBTABLE * NUM_LEN];
                     for (int j = 0; j < IN_SUBTABLE; j++)
                         PutDial(arr, j * NUM_LEN, NUM_LEN, extNums[sub * IN_SUBTABLE + j]);
                     WriteTable(TCOMM500.GLOB_PH_BOOK, (ushort)sub, arr);
                 }
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
 
             /// <summary>
@@ -111,6 +114,7 @@ namespace WinConf500_CSharp
             {
                 for (int i = 0; i < extNums.Length; i++)
                     extNums[i] = TOtherFunc.GetRandomDigitalString(1 + i % 20);
+                SetAllChanges(true, false);
             }
         }
     }

@@ -65,6 +65,7 @@ namespace WinConf500_CSharp
                 userArray = new TUserStruct[OtherFunc.TCONST.MAX_NUMBER_AL_GROUP];
                 for (int i = 0; i < userArray.Length; i++)
                     userArray[i] = new TUserStruct();
+                changes = new bool[userArray.Length];
             }
 
             /// <summary>
@@ -105,10 +106,11 @@ namespace WinConf500_CSharp
             public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * REC_LEN];
+                TUserStruct[] pbx = ((TGroupAL)Unmarked()).userArray;
                 for (int i = 0; i < userArray.Length; i++)
                 {
                     int pos = i * REC_LEN;
-                    foreach (bool[] bits in userArray[i].Bits())
+                    foreach (bool[] bits in (changes[i] ? userArray[i] : pbx[i]).Bits())
                     {
                         for (int j = 0; j < bits.Length; j++)
                             if (bits[j])
@@ -117,7 +119,7 @@ namespace WinConf500_CSharp
                     }
                 }
                 WriteTable(TCOMM500.GROUP_AL, 0, arr);
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -41,6 +41,7 @@ namespace WinConf500_CSharp
                 userArray = new TIPBoard[BOARD_CODES.Length];
                 for (int i = 0; i < userArray.Length; i++)
                     userArray[i] = new TIPBoard();
+                changes = new bool[userArray.Length];
             }
 
             /// <summary>
@@ -74,6 +75,8 @@ namespace WinConf500_CSharp
             {
                 for (int b = 0; b < userArray.Length; b++)
                 {
+                    if (!changes[b])
+                        continue;
                     TIPBoard board = userArray[b];
                     byte[] arr = new byte[TABLE_LEN];
                     arr[0] = (byte)((board.OtherSettings.EthernetConf.Enabled ? 1 : 0) | (board.OtherSettings.EthernetConf.Shifer ? 2 : 0));
@@ -86,7 +89,7 @@ namespace WinConf500_CSharp
                     }
                     WriteTable(TCOMM500.VOIP_SETTINGS, BOARD_CODES[b], arr);
                 }
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
 using System.Text;
 using COMM500;
 using Types;
@@ -59,43 +59,59 @@ namespace WinConf500_CSharp
 
             public override void FillDefaultData()
             {
-                userArray = atsStructure.GetPortList(PortType.AL, PortType.SL, PortType.STA, PortType.STA_D)
-                    .Cast<TPort>().GroupBy(p => p.serialNum >> 8)
-                    .Select(g => new TUserStruct { present = true, namesArray = g.Select(p => new TPortName { port = p }).ToArray() })
-                    .ToArray();
+                // Порты одной платы - с одним старшим байтом номера, и в списке они подряд.
+                TPortList ports = atsStructure.GetPortList(PortType.AL, PortType.SL, PortType.STA, PortType.STA_D);
+                List<TUserStruct> plates = new List<TUserStruct>();
+                List<TPortName> names = new List<TPortName>();
+                for (int i = 0; i < ports.Count; i++)
+                {
+                    TPortName name = new TPortName();
+                    name.port = ports[i];
+                    names.Add(name);
+                    if (i + 1 == ports.Count || ports[i + 1].serialNum >> 8 != ports[i].serialNum >> 8)
+                    {
+                        TUserStruct plate = new TUserStruct();
+                        plate.present = true;
+                        plate.namesArray = names.ToArray();
+                        plates.Add(plate);
+                        names.Clear();
+                    }
+                }
+                userArray = plates.ToArray();
+                changes = new bool[userArray.Length];
             }
 
-            TPortName Find(Func<TPort, bool> match)
+            TPortName Find(string appNum)
             {
                 if (userArray != null)
                     foreach (TUserStruct plate in userArray)
                         foreach (TPortName name in plate.namesArray)
-                            if (match(name.port))
+                            if (name.port.appNum == appNum)
                                 return name;
                 return null;
             }
 
             public string GetRName(ushort serialNum)
             {
-                TPortName name = Find(p => p.serialNum == serialNum);
+                TPortName name = Find(TPort.GetAppNumFromSerial(serialNum));
                 return name == null ? "" : name.rName;
             }
 
             public string GetEName(ushort serialNum)
             {
-                TPortName name = Find(p => p.serialNum == serialNum);
+                TPortName name = Find(TPort.GetAppNumFromSerial(serialNum));
                 return name == null ? "" : name.eName;
             }
 
             public string GetRName(string appNum)
             {
-                TPortName name = Find(p => p.appNum == appNum);
+                TPortName name = Find(appNum);
                 return name == null ? "" : name.rName;
             }
 
             public string GetEName(string appNum)
             {
-                TPortName name = Find(p => p.appNum == appNum);
+                TPortName name = Find(appNum);
                 return name == null ? "" : name.eName;
             }
 
@@ -104,12 +120,14 @@ namespace WinConf500_CSharp
             /// </summary>
             public void SetERName(string eName, string rName, string appNum)
             {
-                TPortName name = Find(p => p.appNum == appNum);
+                TPortName name = Find(appNum);
                 if (name == null || (name.eName == eName && name.rName == rName))
                     return;
                 name.eName = eName;
                 name.rName = rName;
-                globalFlag = true;
+                for (int i = 0; i < userArray.Length; i++)
+                    if (Array.IndexOf(userArray[i].namesArray, name) >= 0)
+                        changes[i] = true;
             }
 
             static ushort SubTableCode(TUserStruct plate)
@@ -155,9 +173,10 @@ namespace WinConf500_CSharp
 
             public override void WriteATS()
             {
-                foreach (TUserStruct plate in userArray)
-                    WriteSubTable(plate);
-                globalFlag = false;
+                for (int i = 0; i < userArray.Length; i++)
+                    if (changes[i])
+                        WriteSubTable(userArray[i]);
+                SetAllChanges(false, false);
             }
 
             /// <summary>

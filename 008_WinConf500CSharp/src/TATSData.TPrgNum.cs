@@ -94,7 +94,10 @@ namespace WinConf500_CSharp
                 for (int pos = 0; pos < arr.Length; pos += REC_LEN)
                 {
                     ushort serialNum = TOtherFunc.GetWord(arr[pos], arr[pos + 1]);
-                    TUserStruct rec = userArray.Find(r => r.port.serialNum == serialNum);
+                    TUserStruct rec = null;
+                    foreach (TUserStruct r in userArray)
+                        if (r.port.serialNum == serialNum)
+                            rec = r;
                     if (rec == null)
                         continue;
                     byte[] num = new byte[NUM_LEN];

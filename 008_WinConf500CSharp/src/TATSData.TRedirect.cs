@@ -50,7 +50,8 @@ namespace WinConf500_CSharp
                 }
             }
 
-            public TRedirectTableData userArray;
+            public TRedirectTableData userArray { get { return Data(data); } set { data = value; } }
+            TRedirectTableData data;
 
             public TRedirect(string tName, TStatus status_, TATSStructure atsStructure_)
                 : base(tName, status_, atsStructure_)
@@ -59,12 +60,12 @@ namespace WinConf500_CSharp
 
             public override bool IsUserDataPresent()
             {
-                return userArray != null;
+                return data != null;
             }
 
             public override bool GetGlobalFlag()
             {
-                for (int i = 0; userArray != null && i < userArray.Length; i++)
+                for (int i = 0; data != null && i < data.Length; i++)
                     if (userArray[i].Changed)
                         return true;
                 return false;
@@ -72,7 +73,7 @@ namespace WinConf500_CSharp
 
             public override void SetAllChanges(bool flag, bool afterEdit)
             {
-                for (int i = 0; userArray != null && i < userArray.Length; i++)
+                for (int i = 0; data != null && i < data.Length; i++)
                     userArray[i].Changed = flag;
             }
 
@@ -169,7 +170,11 @@ namespace WinConf500_CSharp
                         record.thisPort = new TPort() { serialNum = serial };
                     serial = TOtherFunc.GetWord(arr[i * RECORD_LEN + 2], arr[i * RECORD_LEN + 3]);
                     if (serial != NO_PORT)
-                        record.redirectPort = ports.GetPort(serial) ?? new TPort() { serialNum = serial };
+                    {
+                        record.redirectPort = ports.GetPort(serial);
+                        if (record.redirectPort == null)
+                            record.redirectPort = new TPort() { serialNum = serial };
+                    }
                     userArray[i] = record;
                 }
             }

@@ -91,7 +91,8 @@ namespace WinConf500_CSharp
                     rec.thisSL = ports[i];
                     userList.Add(rec);
                 }
-                userList.Sort((a, b) => Convert.ToInt32(a.thisSL.appNum).CompareTo(Convert.ToInt32(b.thisSL.appNum)));
+                userList.Sort(CompareAppNum);
+                changes = new bool[userList.Count];
             }
 
             /// <summary>
@@ -99,8 +100,15 @@ namespace WinConf500_CSharp
             /// </summary>
             public int GetIdx(int appNum)
             {
-                string s = appNum.ToString();
-                return userList.FindIndex(rec => rec.thisSL.appNum == s);
+                for (int i = 0; i < userList.Count; i++)
+                    if (userList[i].thisSL.appNum == appNum.ToString())
+                        return i;
+                return -1;
+            }
+
+            static int CompareAppNum(TUserStruct a, TUserStruct b)
+            {
+                return Convert.ToInt32(a.thisSL.appNum).CompareTo(Convert.ToInt32(b.thisSL.appNum));
             }
 
             TUserStruct Rec(int appNum)
@@ -149,7 +157,7 @@ namespace WinConf500_CSharp
             public void DeleteBlockSL(string appNum)
             {
                 Rec(Convert.ToInt32(appNum)).blockSL = null;
-                globalFlag = true;
+                changes[GetIdx(Convert.ToInt32(appNum))] = true;
             }
 
             /// <summary>
@@ -159,7 +167,7 @@ namespace WinConf500_CSharp
             {
                 foreach (TUserStruct rec in userList)
                     rec.blockSL = null;
-                globalFlag = true;
+                SetAllChanges(true, true);
             }
 
             public string GetAutoDial(int appNum)
@@ -178,7 +186,7 @@ namespace WinConf500_CSharp
                 rec.autoDial = settings.autoDial;
                 rec.directionsTableArr = (byte[,])settings.directionsTableArr.Clone();
                 rec.blockSL = settings.blockSL == null ? null : settings.blockSL.Clone();
-                globalFlag = true;
+                changes[GetIdx(appNum)] = true;
             }
 
             public bool GetDisableOutgoingLink(int appNum) { return Rec(appNum).disableOutgoingLink; }
@@ -239,9 +247,10 @@ namespace WinConf500_CSharp
             public override void WriteATS()
             {
                 byte[] arr = new byte[userList.Count * REC_LEN];
+                List<TUserStruct> pbx = ((TSL)Unmarked()).userList;
                 for (int n = 0; n < userList.Count; n++)
                 {
-                    TUserStruct rec = userList[n];
+                    TUserStruct rec = changes[n] ? userList[n] : pbx[n];
                     int ofs = n * REC_LEN;
                     TOtherFunc.Get2ByteFromWord(rec.thisSL.serialNum).CopyTo(arr, ofs);
                     bool[] f = rec.GetFlags();
@@ -254,7 +263,7 @@ namespace WinConf500_CSharp
                     Array.Copy(dial, 0, arr, ofs + AUTODIAL_OFS, Math.Min(dial.Length, OtherFunc.TCONST.SL_AUTODIAL_LEN));
                 }
                 WriteTable(TCOMM500.SL, 0, arr);
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -35,9 +35,10 @@ namespace WinConf500_CSharp
             }
 
             /// <summary>
-            /// Группа с индексом i имеет номер i + 10; null, пока данных нет.
+            /// Группа с индексом i имеет номер i + 10; исключение, пока данных нет.
             /// </summary>
-            public TSLGroupData userArray;
+            public TSLGroupData userArray { get { return Data(data); } set { data = value; } }
+            TSLGroupData data;
 
             public TSLGroup(string tName, TStatus status_, TATSStructure atsStructure_)
                 : base(tName, status_, atsStructure_)
@@ -46,7 +47,7 @@ namespace WinConf500_CSharp
 
             public override bool IsUserDataPresent()
             {
-                return userArray != null;
+                return data != null;
             }
 
             public override void FillDefaultData()
@@ -57,6 +58,7 @@ namespace WinConf500_CSharp
                     userArray[i] = new TUserStruct();
                     userArray[i].name = "0" + (i + 10);
                 }
+                changes = new bool[userArray.Length];
             }
 
             /// <summary>
@@ -102,15 +104,17 @@ namespace WinConf500_CSharp
             {
                 byte[] groups = new byte[userArray.Length * REC_LEN];
                 TPortList[] lists = new TPortList[userArray.Length];
+                TSLGroupData pbx = ((TSLGroup)Unmarked()).userArray;
                 for (int i = 0; i < userArray.Length; i++)
                 {
-                    Encoding.ASCII.GetBytes(userArray[i].name).CopyTo(groups, i * REC_LEN);
-                    groups[i * REC_LEN + NAME_LEN] = userArray[i].RoutingPlan;
-                    lists[i] = userArray[i].slList;
+                    TUserStruct group = changes[i] ? userArray[i] : pbx[i];
+                    Encoding.ASCII.GetBytes(group.name).CopyTo(groups, i * REC_LEN);
+                    groups[i * REC_LEN + NAME_LEN] = group.RoutingPlan;
+                    lists[i] = group.slList;
                 }
                 WriteTable(TCOMM500.SL_GROUP, 0, groups);
                 WriteTable(TCOMM500.SL_LISTS, 0, TPortListsCodec.ToBytes(lists));
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -59,6 +59,7 @@ namespace WinConf500_CSharp
                     userArray[i] = new TUserStruct();
                     userArray[i].port = ports[i];
                 }
+                changes = new bool[userArray.Length];
             }
 
             public int GetUserArrayLength()
@@ -95,7 +96,10 @@ namespace WinConf500_CSharp
                 for (int pos = 0; pos < arr.Length; pos += REC_LEN)
                 {
                     ushort serialNum = TOtherFunc.GetWord(arr[pos], arr[pos + 1]);
-                    TUserStruct rec = Array.Find(userArray, r => r.port.serialNum == serialNum);
+                    TUserStruct rec = null;
+                    foreach (TUserStruct r in userArray)
+                        if (r.port.serialNum == serialNum)
+                            rec = r;
                     if (rec == null)
                         continue;
                     for (int k = 0; k < KEY_QUANTITY; k++)
@@ -111,20 +115,23 @@ namespace WinConf500_CSharp
                 foreach (TUserStruct rec in userArray)
                     for (int k = 0; k < KEY_QUANTITY; k++)
                         rec.keys[k] = TOtherFunc.GetRandomDigitalString(3);
+                SetAllChanges(true, false);
             }
 
             public override void WriteATS()
             {
                 byte[] arr = new byte[userArray.Length * REC_LEN];
+                TUserStruct[] pbx = ((TSTAKeys)Unmarked()).userArray;
                 for (int i = 0; i < userArray.Length; i++)
                 {
                     int pos = i * REC_LEN;
-                    TOtherFunc.Get2ByteFromWord(userArray[i].port.serialNum).CopyTo(arr, pos);
+                    TUserStruct rec = changes[i] ? userArray[i] : pbx[i];
+                    TOtherFunc.Get2ByteFromWord(rec.port.serialNum).CopyTo(arr, pos);
                     for (int k = 0; k < KEY_QUANTITY; k++)
-                        TOtherFunc.GetSTAButtonNumFromString(userArray[i].keys[k]).CopyTo(arr, pos + 2 + 2 * k);
+                        TOtherFunc.GetSTAButtonNumFromString(rec.keys[k]).CopyTo(arr, pos + 2 + 2 * k);
                 }
                 WriteTable(TCOMM500.STA_KEYS, 0, arr);
-                globalFlag = false;
+                SetAllChanges(false, false);
             }
         }
     }

@@ -46,9 +46,9 @@ namespace WinConf500_CSharp
         }
 
         /// <summary>
-        /// "Запись данных в АТС": the chosen tables of the current image that are marked for
-        /// writing, and the all-system settings, whose box the window keeps ticked in this mode
-        /// (TAllSysForm marks only the image Changed).
+        /// "Запись данных в АТС": the tables of the current image whose boxes are ticked, each with
+        /// the entries marked for writing; a ticked table with no marks (its box is not wired to
+        /// the marks) is written whole. Tables without data are skipped.
         /// </summary>
         public void WriteToATS(object param)
         {
@@ -59,8 +59,14 @@ namespace WinConf500_CSharp
                 if (image == null)
                     throw new ApplicationException("ничего не загружено.");
                 image.InitializeComm(options);
-                List<TAbstractATSTable> tables = image.Tables(p.tableChoice);
-                tables.RemoveAll(delegate(TAbstractATSTable t) { return t != image.allSys && !t.GetGlobalFlag(); });
+                List<TAbstractATSTable> tables = new List<TAbstractATSTable>();
+                foreach (TAbstractATSTable t in image.Tables(p.tableChoice))
+                    if (t.IsUserDataPresent())
+                    {
+                        if (!t.GetGlobalFlag())
+                            t.SetAllChanges(true, false);
+                        tables.Add(t);
+                    }
                 ExchangeTables(p, tables, ATSRW.Write);
             }
             catch (ThreadAbortException)

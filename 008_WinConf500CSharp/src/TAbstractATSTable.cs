@@ -22,6 +22,11 @@ namespace WinConf500_CSharp
         /// Таблица отмечена для записи в АТС.
         /// </summary>
         protected bool globalFlag;
+        /// <summary>
+        /// Отметки записей для записи в АТС, по одной на запись или подтаблицу в порядке окна
+        /// TChangedTablesForm; null у таблиц с одной отметкой на всю таблицу.
+        /// </summary>
+        public bool[] changes;
 
         public TAbstractATSTable(string tName, TStatus status_, TATSStructure atsStructure_)
         {
@@ -43,16 +48,35 @@ namespace WinConf500_CSharp
         /// </summary>
         public virtual bool GetGlobalFlag()
         {
-            return globalFlag;
+            if (changes == null)
+                return globalFlag;
+            return Array.IndexOf(changes, true) >= 0;
         }
 
         /// <summary>
-        /// Отмечает таблицу для записи в АТС (flag) или снимает отметку. После правки (afterEdit)
-        /// отметка только ставится: правка без изменений не снимает отметку прежней правки.
+        /// Отмечает таблицу (все её записи) для записи в АТС (flag) или снимает отметки. После
+        /// правки (afterEdit) отметки только ставятся: правка без изменений не снимает отметку
+        /// прежней правки.
         /// </summary>
         public virtual void SetAllChanges(bool flag, bool afterEdit)
         {
             globalFlag = afterEdit ? globalFlag || flag : flag;
+            if (changes != null)
+                for (int i = 0; i < changes.Length; i++)
+                    changes[i] = afterEdit ? changes[i] || flag : flag;
+        }
+
+        /// <summary>
+        /// Таблица, из которой берутся записи, не отмеченные для записи: если такие есть - копия
+        /// этой таблицы с тем, что хранит АТС (читается из АТС), иначе сама таблица.
+        /// </summary>
+        protected TAbstractATSTable Unmarked()
+        {
+            if (Array.IndexOf(changes, false) < 0)
+                return this;
+            TAbstractATSTable pbx = (TAbstractATSTable)MemberwiseClone();
+            pbx.ReadATS();
+            return pbx;
         }
 
         /// <summary>
@@ -74,6 +98,16 @@ namespace WinConf500_CSharp
         /// </summary>
         public virtual void FillDefaultData()
         {
+        }
+
+        /// <summary>
+        /// Данные таблицы data; исключение, пока их нет (таблица не прочитана и не создана).
+        /// </summary>
+        protected T Data<T>(T data) where T : class
+        {
+            if (data == null)
+                throw new ApplicationException("нет данных таблицы \"" + tName + "\"");
+            return data;
         }
 
         /// <summary>

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace WinConf500_CSharp
 {
     /// <summary>
-    /// Записи таблицы tableObject (СЛ, АЛ, группы, подтаблицы...) с отметками записи в АТС. У
-    /// таблиц одна отметка на всю таблицу (GetGlobalFlag, SetAllChanges), поэтому записи
-    /// отмечены все или ни одной, а OK отмечает таблицу для записи, если отмечена хоть одна
-    /// запись, и снимает отметку, если не отмечено ни одной.
+    /// Записи таблицы tableObject (СЛ, АЛ, группы, подтаблицы...) с отметками записи в АТС
+    /// (changes таблицы): окно показывает отмеченные записи, OK отмечает записи по флажкам.
     /// </summary>
     public partial class TChangedTablesForm : Form
     {
@@ -28,47 +25,54 @@ namespace WinConf500_CSharp
             TAbstractATSTable table = tableObject as TAbstractATSTable;
             if (table == null || !table.IsUserDataPresent())
                 return;
-            bool flag = table.GetGlobalFlag();
-            foreach (string entry in GetEntries())
-                entriesCheckedListBox.Items.Add(entry, flag);
+            List<string> entries = GetEntries();
+            for (int i = 0; i < entries.Count; i++)
+                entriesCheckedListBox.Items.Add(entries[i], table.changes[i]);
         }
 
         /// <summary>
         /// Подписи записей таблицы, по одной на запись или подтаблицу.
         /// </summary>
-        private IEnumerable<string> GetEntries()
+        private List<string> GetEntries()
         {
-            switch (tableObject)
+            List<string> entries = new List<string>();
+            if (tableObject is TATSData.TSL)
+                foreach (TATSData.TSL.TUserStruct r in ((TATSData.TSL)tableObject).userList)
+                    entries.Add("СЛ " + r.thisSL.SLAppNum);
+            else if (tableObject is TATSData.TAL)
+                foreach (TATSData.TAL.TUserStruct r in ((TATSData.TAL)tableObject).userArray)
+                    entries.Add("Порт " + r.thisPort.appNum);
+            else if (tableObject is TATSData.TNames)
+                foreach (TATSData.TNames.TUserStruct p in ((TATSData.TNames)tableObject).userArray)
+                    entries.Add("Плата, порты " + p.namesArray[0].port.appNum + " - " + p.namesArray[p.namesArray.Length - 1].port.appNum);
+            else if (tableObject is TATSData.TSTAKeys)
+                foreach (TATSData.TSTAKeys.TUserStruct r in ((TATSData.TSTAKeys)tableObject).userArray)
+                    entries.Add("СТА " + r.port.appNum);
+            else
             {
-                case TATSData.TSL sl:
-                    return sl.userList.Select(r => "СЛ " + r.thisSL.SLAppNum);
-                case TATSData.TAL al:
-                    return al.userArray.Select(r => "Порт " + r.thisPort.appNum);
-                case TATSData.TGroupAL groupAL:
-                    return Enumerable.Range(0, groupAL.userArray.Length).Select(i => "Группа АЛ " + (i + 10));
-                case TATSData.TDirectionsTable directions:
-                    return Enumerable.Range(0, directions.userArray.Length).Select(i => "Таблица наведения " + (i + 1));
-                case TATSData.TNames names:
-                    return names.userArray.Select(p => "Плата, порты " + p.namesArray[0].port.appNum + " - " + p.namesArray[p.namesArray.Length - 1].port.appNum);
-                case TATSData.TSLGroup slGroup:
-                    return Enumerable.Range(0, slGroup.userArray.Length).Select(i => "Группа СЛ " + (i + 10));
-                case TATSData.TGlobalPhBook phBook:
-                    int n = OtherFunc.TCONST.MAX_NUMBER_IN_SUB_TABLE;
-                    return Enumerable.Range(0, phBook.extNums.Length / n).Select(i => "Подтаблица " + (i + 1) + " (0" + (700 + i * n) + " - 0" + (700 + i * n + n - 1) + ")");
-                case TATSData.TSTAKeys staKeys:
-                    return staKeys.userArray.Select(r => "СТА " + r.port.appNum);
-                case TATSData.TIPSettingsTable ipSettings:
-                    return Enumerable.Range(0, ipSettings.userArray.Length).Select(i => "Плата VoIP " + (i + 1));
-                default:
-                    return new string[0];
+                int n = OtherFunc.TCONST.MAX_NUMBER_IN_SUB_TABLE;
+                bool[] changes = ((TAbstractATSTable)tableObject).changes;
+                for (int i = 0; i < changes.Length; i++)
+                    if (tableObject is TATSData.TGroupAL)
+                        entries.Add("Группа АЛ " + (i + 10));
+                    else if (tableObject is TATSData.TDirectionsTable)
+                        entries.Add("Таблица наведения " + (i + 1));
+                    else if (tableObject is TATSData.TSLGroup)
+                        entries.Add("Группа СЛ " + (i + 10));
+                    else if (tableObject is TATSData.TGlobalPhBook)
+                        entries.Add("Подтаблица " + (i + 1) + " (0" + (700 + i * n) + " - 0" + (700 + i * n + n - 1) + ")");
+                    else
+                        entries.Add("Плата VoIP " + (i + 1));
             }
+            return entries;
         }
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            IChangedTables table = tableObject as IChangedTables;
-            if (table != null)
-                table.SetAllChanges(entriesCheckedListBox.CheckedItems.Count > 0, false);
+            TAbstractATSTable table = tableObject as TAbstractATSTable;
+            if (table != null && table.IsUserDataPresent())
+                for (int i = 0; i < entriesCheckedListBox.Items.Count; i++)
+                    table.changes[i] = entriesCheckedListBox.GetItemChecked(i);
             Close();
         }
 

@@ -71,9 +71,10 @@ namespace WinConf500_CSharp
         readonly ushort code1, code2;
 
         /// <summary>
-        /// null, пока данных нет.
+        /// исключение, пока данных нет.
         /// </summary>
-        public TData userArray;
+        public TData userArray { get { return Data(data); } set { data = value; } }
+        TData data;
 
         protected TPortListsTable(string tName, TStatus status_, TATSStructure atsStructure_, ushort code1_, ushort code2_)
             : base(tName, status_, atsStructure_)
@@ -89,7 +90,7 @@ namespace WinConf500_CSharp
 
         public override bool IsUserDataPresent()
         {
-            return userArray != null;
+            return data != null;
         }
 
         public override void FillDefaultData()
@@ -97,6 +98,7 @@ namespace WinConf500_CSharp
             userArray = CreateData();
             for (int i = 0; i < userArray.Length; i++)
                 userArray[i] = new TPortListRecord();
+            changes = new bool[userArray.Length];
         }
 
         /// <summary>
@@ -116,10 +118,11 @@ namespace WinConf500_CSharp
         public override void WriteATS()
         {
             TPortList[] lists = new TPortList[userArray.Length];
+            TData pbx = ((TPortListsTable<TData>)Unmarked()).userArray;
             for (int i = 0; i < userArray.Length; i++)
-                lists[i] = userArray[i].portArray;
+                lists[i] = (changes[i] ? userArray[i] : pbx[i]).portArray;
             WriteTable(code1, code2, TPortListsCodec.ToBytes(lists));
-            globalFlag = false;
+            SetAllChanges(false, false);
         }
     }
 }
