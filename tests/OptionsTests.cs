@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -114,10 +115,10 @@ namespace Tests
             raw.ServerTextBox.Text = b.Server + ";PORT=" + b.Port;
             raw.UserTextBox.Text = b.UserID;
             raw.PasswordTextBox.Text = b.Password;
-            // As Enter in the password box lists it (SHOW DATABASES fails with MySql.Data 6.9.12
-            // on MariaDB 10.11: "utf8mb3").
-            raw.DataBaseComboBox.Items.Add(b.Database);
-            raw.DataBaseComboBox.SelectedIndex = 0;
+            // Enter in the password box lists the server's databases; the name is chosen from the list.
+            raw.PasswordTextBox.Focus();
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(raw.PasswordTextBox, new object[] { new KeyPressEventArgs('\r') });
+            raw.DataBaseComboBox.SelectedIndex = raw.DataBaseComboBox.Items.IndexOf(b.Database);
             C<Button>(add, "OkButton").PerformClick();
             Assert.DoesNotContain(b.UserID, File.ReadAllText(files[1]));
 

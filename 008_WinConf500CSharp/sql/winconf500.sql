@@ -4,7 +4,6 @@
 -- линия, data - "RdTable XXXX YYYY <байты таблицы в hex>", data_len - число байт.
 -- dialog_conf - запросы программы: caller - линия, data - "RdTable XXXX YYYY" (пара кодов таблицы
 -- АТС в hex), data_len = 0 (запрос чтения данных не несет). Сервер удаляет запрос, ответив на него.
--- Кодировка utf8mb4: с ней MariaDB 10.11 работает с MySql.Data 6.9.12 (README).
 CREATE TABLE IF NOT EXISTS dial (
     id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     caller VARCHAR(64) NOT NULL,
