@@ -102,6 +102,19 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedStationWithAPortNotANumberIsLeftOutWhenTheWindowOpens()
+        {
+            File.WriteAllLines(files[2], new string[] { "ADDRESS=127.0.0.1;PORT=abc;NAME=Склад", "ADDRESS=127.0.0.1;PORT=2001;NAME=Офис" });
+            TOptionsForm next = new TOptionsForm();
+            next.options = atsList.options;
+            next.Show();
+            ComboBox stations = C<ComboBox>(next, "ipComboBox");
+            Assert.Equal(1, stations.Items.Count);
+            Assert.Equal("Офис (127.0.0.1:2001)", stations.Items[0]);
+            next.Close();
+        }
+
+        [Fact]
         public void DatabaseAddedToTheListIsListedAndConnects()
         {
             string db = Environment.GetEnvironmentVariable("WINCONF500_DB");

@@ -83,8 +83,11 @@ namespace WinConf500_CSharp
                     if (line.IndexOf("ADDRESS=") != 0)
                         continue;
                     string[] fields = line.Split(new char[] { ';' }, 3);
+                    int port;
+                    if (!int.TryParse(fields[1].Substring("PORT=".Length), out port))
+                        continue;
                     ipAddresses.Add(fields[0].Substring("ADDRESS=".Length));
-                    ipPorts.Add(int.Parse(fields[1].Substring("PORT=".Length)));
+                    ipPorts.Add(port);
                     ipComboBox.Items.Add(fields[2].Substring("NAME=".Length) + " (" + ipAddresses[ipAddresses.Count - 1] + ":" + ipPorts[ipPorts.Count - 1] + ")");
                     if (ipAddresses[ipAddresses.Count - 1] == options.ipAddress && ipPorts[ipPorts.Count - 1] == options.ipPort)
                         ipComboBox.SelectedIndex = ipComboBox.Items.Count - 1;
