@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -101,6 +102,19 @@ namespace Tests
         }
 
         [Fact]
+        public void SavedStationWithAPortNotANumberIsLeftOutWhenTheWindowOpens()
+        {
+            File.WriteAllLines(files[2], new string[] { "ADDRESS=127.0.0.1;PORT=abc;NAME=Склад", "ADDRESS=127.0.0.1;PORT=2001;NAME=Офис" });
+            TOptionsForm next = new TOptionsForm();
+            next.options = atsList.options;
+            next.Show();
+            ComboBox stations = C<ComboBox>(next, "ipComboBox");
+            Assert.Equal(1, stations.Items.Count);
+            Assert.Equal("Офис (127.0.0.1:2001)", stations.Items[0]);
+            next.Close();
+        }
+
+        [Fact]
         public void DatabaseAddedToTheListIsListedAndConnects()
         {
             string db = Environment.GetEnvironmentVariable("WINCONF500_DB");
@@ -114,10 +128,10 @@ namespace Tests
             raw.ServerTextBox.Text = b.Server + ";PORT=" + b.Port;
             raw.UserTextBox.Text = b.UserID;
             raw.PasswordTextBox.Text = b.Password;
-            // As Enter in the password box lists it (SHOW DATABASES fails with MySql.Data 6.9.12
-            // on MariaDB 10.11: "utf8mb3").
-            raw.DataBaseComboBox.Items.Add(b.Database);
-            raw.DataBaseComboBox.SelectedIndex = 0;
+            // Enter in the password box lists the server's databases; the name is chosen from the list.
+            raw.PasswordTextBox.Focus();
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(raw.PasswordTextBox, new object[] { new KeyPressEventArgs('\r') });
+            raw.DataBaseComboBox.SelectedIndex = raw.DataBaseComboBox.Items.IndexOf(b.Database);
             C<Button>(add, "OkButton").PerformClick();
             Assert.DoesNotContain(b.UserID, File.ReadAllText(files[1]));
 
