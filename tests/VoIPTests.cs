@@ -59,7 +59,8 @@ namespace Tests
         public void DuplicateRtpPortsAreRefused()
         {
             Form f = Open(0);
-            Trunk(f, 7071).Value = 7070;
+            NumericUpDown rtp = Trunk(f, 7071);
+            rtp.Value = 7070;
             string shown = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -77,6 +78,7 @@ namespace Tests
             Assert.False(f.IsDisposed || image.Changed || image.ipSettings.GetGlobalFlag());
             Assert.Equal(1, Get<ListBox>(f, "pagesListBox").SelectedIndex);
             Assert.Equal(7071, image.ipSettings.userArray[0].SipTrunksConf.SipTrunks[1].RtpPort);
+            Assert.Equal(7070, rtp.Value);
             Get<Button>(f, "cancelButton").PerformClick();
             Assert.True(f.IsDisposed);
         }

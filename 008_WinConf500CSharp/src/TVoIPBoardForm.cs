@@ -49,6 +49,15 @@ namespace WinConf500_CSharp
             pagesListBox.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Mono's ShowDialog (a message or a file dialog) disables and enables every open window,
+        /// and its Control.OnEnabledChanged calls Refresh() of each child: the pages' Refresh()
+        /// would load the stored values over the typed ones. The dialog's own loop blocks the window.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+        }
+
         private void pagesListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (pagesListBox.SelectedIndex >= 0)
