@@ -17,7 +17,13 @@ namespace Tests
         MainForm mf = new MainForm();
         string dir = Environment.GetEnvironmentVariable("MXM500_PBX_DIR") + "/";
 
-        public MainWindowTests(StandInPbx pbx) => mf.Show();
+        // The report's browser is the stand-in, logging into the PBX folder.
+        public MainWindowTests(StandInPbx pbx)
+        {
+            mf.Show();
+            Environment.SetEnvironmentVariable("IEXPLORE_LOG", dir + "ie.log");
+            Environment.SetEnvironmentVariable("PATH", TestPaths.Root + "/stubs:" + Environment.GetEnvironmentVariable("PATH"));
+        }
 
         static T Get<T>(Control f, string n) where T : Control => (T)f.Controls.Find(n, true)[0];
         static void Click(Form f, string n) => Get<Button>(f, n).PerformClick();
@@ -32,13 +38,19 @@ namespace Tests
             Assert.True(done());
         }
 
-        // As the menu opens it; a timer answers its file dialog or message box.
+        // As the menu opens it.
         Form Choice(string mode, string file = null, Action<Form> choose = null)
         {
             var f = new TTableChoiceForm { atsList = mf.atsList, Text = mode, mainForm = mf };
             f.SetDefaultMode(mode == "Установка заводских параметров");
             f.Show();
             choose?.Invoke(f);
+            return Ok(f, file);
+        }
+
+        // OK; a timer answers its file dialog or message box.
+        Form Ok(Form f, string file)
+        {
             var t = new System.Windows.Forms.Timer { Interval = 99, Enabled = file != null };
             t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(d => d.Modal).ToList().ForEach(d =>
             {
@@ -131,11 +143,19 @@ namespace Tests
         public void AReportFileIsWritten()
         {
             Read();
-            Environment.SetEnvironmentVariable("IEXPLORE_LOG", dir + "ie.log");
-            Environment.SetEnvironmentVariable("PATH", TestPaths.Root + "/stubs:" + Environment.GetEnvironmentVariable("PATH"));
             Choice("Создание отчета", dir + "r.html");
             Assert.Contains("MXM500", File.ReadAllText(dir + "r.html"));
             Pump(() => File.Exists(dir + "ie.log") && File.ReadAllText(dir + "ie.log") == dir + "r.html\n");
+        }
+
+        [Fact]
+        public void AFileSavedAfterAReportInTheSameWindowIsAConfigurationFile()
+        {
+            Read();
+            Form f = Choice("Создание отчета", dir + "r2.html");
+            f.Text = "Запись данных в файл";
+            Ok(f, dir + "b");
+            Assert.True(File.Exists(dir + "b.mxm500"));
         }
 
         [Fact]

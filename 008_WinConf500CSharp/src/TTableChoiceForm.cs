@@ -876,6 +876,10 @@ namespace WinConf500_CSharp
 					atsWorkThread.Start(C_ParamsWork);
                     break;
                 case "Запись данных в файл":
+                    // The report case of this same window sets the dialog to HTML.
+                    saveFileDialog1.DefaultExt = "mxm500";
+                    saveFileDialog1.Filter = "MXM500 files | *.mxm500";
+                    saveFileDialog1.FileName = "";
                     saveFileDialog1.InitialDirectory = atsList.options.ATSFilesDirectory;
                     // If the file dialog is closed without OK, this form stays open.
                     if (saveFileDialog1.ShowDialog() != DialogResult.OK) break;
