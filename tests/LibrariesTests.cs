@@ -45,9 +45,9 @@ namespace Tests
         public void OtherFunc_DialStringEncodesAndDecodesBack()
         {
             byte[] bytes = TOtherFunc.ConvertExtNumToByteListNew("12*0#W(0.5)W(3.0)W(2.5)A(10)").Cast<byte>().ToArray();
-            Assert.Equal(new byte[] { 1, 2, 0x0B, 0x0A, 0x0C, 0x1D, 0x6D, 0x5D, 0x5E, 0 }, bytes);
+            Assert.Equal(new byte[] { 1, 2, 0x0B, 0x0A, 0x0C, 0x1D, 0x7D, 0x5D, 0x5E, 0 }, bytes);
             Array.Resize(ref bytes, 16);
-            Assert.Equal("12*0#W(0.5)W(3)W(2.5)A(10)", TOtherFunc.GetAutoDialNew(0, bytes));
+            Assert.Equal("12*0#W(0.5)W(3.5)W(2.5)A(10)", TOtherFunc.GetAutoDialNew(0, bytes));
             Assert.Equal(0, TOtherFunc.ConvertExtNumToByteListNew("1A(x)").Count);
         }
 

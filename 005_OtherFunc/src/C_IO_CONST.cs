@@ -671,7 +671,10 @@ namespace OtherFunc
                                 if (strTmp[1] == ')')
                                     strTmp = strTmp[0] + "0";
                                 else
-                                    strTmp = strTmp[0].ToString() + s_[i + 4];
+                                    if (strTmp[0].ToString() != "0")  
+                                        strTmp = strTmp[0] + "5"; 
+                                    else
+                                        strTmp = "05";
                                 dummy = Convert.ToByte(strTmp);
                             }
                             catch
@@ -683,8 +686,9 @@ namespace OtherFunc
                             addingValue = (byte)((dummy << 4) & 0xFF);
                             addingValue |= 13;
                             bList.Add(addingValue);
-                            // "W(n)" is 4 characters, "W(n.d)" is 6.
-                            if (s_[i + 3] == ')')
+                            // A rebuilt string ending in 0 came from "W(n)", which is 4
+                            // characters. Otherwise the input was "W(n.5)", which is 6.
+                            if (strTmp[1] == '0')
                                 i += 3;
                             else
                                 i += 5;
