@@ -240,7 +240,7 @@ namespace WinConf500_CSharp
 			this.Controls.Add(this.ColumnsPanel);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "TOptionsAddIPForm";
-			this.Text = "Редактирование списка сетевых станций";
+			this.Text = "TOptionsAddIPForm";
 			this.FormClosing += new FormClosingEventHandler(this.TOptionsAddIPForm_FormClosing);
 			this.Load += new EventHandler(this.TOptionsAddIPForm_Load);
 			this.ColumnsPanel.ResumeLayout(false);
