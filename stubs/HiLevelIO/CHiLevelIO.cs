@@ -47,11 +47,6 @@ namespace HiLevelIO
             }
         }
 
-        public bool IsOpen
-        {
-            get { return folder != null; }
-        }
-
         /// <summary>Opens the PBX on COM port nComm.</summary>
         public void Open(int nComm)
         {
