@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using Types;
 
@@ -64,18 +63,26 @@ namespace WinConf500_CSharp
             if (Present(image.prgNum))
             {
                 bool names = Present(image.names);
-                rows = image.prgNum.userArray.Select(r => new[] { r.port.appNum, r.port.prgNum,
-                    names ? image.names.GetRName(r.port.appNum) : "" }).ToList();
+                rows = new List<string[]>();
+                for (int i = 0; i < image.prgNum.userArray.Count; i++)
+                {
+                    TPort port = image.prgNum.userArray[i].port;
+                    rows.Add(new[] { port.appNum, port.prgNum, names ? image.names.GetRName(port.appNum) : "" });
+                }
                 AddTable(report, image.prgNum.tName, new[] { "Порт", "Программный номер", "Имя" }, rows);
             }
             if (Present(image.al))
             {
-                rows = image.al.userArray.Select(r => new[] { r.thisPort.appNum, (r.group + 10).ToString(), r.autoDial }).ToList();
+                rows = new List<string[]>();
+                for (int i = 0; i < image.al.userArray.Length; i++)
+                    rows.Add(new[] { image.al.userArray[i].thisPort.appNum, (image.al.userArray[i].group + 10).ToString(), image.al.userArray[i].autoDial });
                 AddTable(report, image.al.tName, new[] { "Порт", "Группа АЛ", "Автонабор" }, rows);
             }
             if (Present(image.sl))
             {
-                rows = image.sl.userList.Select(r => new[] { r.thisSL.SLAppNum, r.autoDial }).ToList();
+                rows = new List<string[]>();
+                for (int i = 0; i < image.sl.userList.Count; i++)
+                    rows.Add(new[] { image.sl.userList[i].thisSL.SLAppNum, image.sl.userList[i].autoDial });
                 AddTable(report, image.sl.tName, new[] { "СЛ", "Автонабор" }, rows);
             }
             if (Present(image.slGroup))
@@ -111,7 +118,10 @@ namespace WinConf500_CSharp
 
         static string Ports(TPortList ports)
         {
-            return string.Join(", ", ports.Cast<TPort>());
+            string[] names = new string[ports.Count];
+            for (int i = 0; i < ports.Count; i++)
+                names[i] = ports[i].ToString();
+            return string.Join(", ", names);
         }
 
         static void AddTable(StringBuilder report, string caption, string[] titles, List<string[]> rows)

@@ -243,8 +243,7 @@ namespace WinConf500_CSharp
 				universalTextBox.Leave += new EventHandler(universalTextBox_Leave);
 				okButton.Click += new EventHandler(okButton_Click);
 				cancelButton.Click += new EventHandler(cancelButton_Click);
-				// The program-number view switches okCancelPanel on; any other view switches it off.
-				treeView1.DoubleClick += new EventHandler(delegate { okCancelPanel.Enabled = listView1.Tag == "PrgNum"; });
+				treeView1.DoubleClick += new EventHandler(okCancelPanel_Switch);
 			}
 			editItem = item;
 			editColumn = column;
@@ -257,6 +256,14 @@ namespace WinConf500_CSharp
 			universalTextBox.BringToFront();
 			universalTextBox.Focus();
 			universalTextBox.SelectAll();
+		}
+
+		/// <summary>
+		/// The program-number view switches okCancelPanel on; any other view switches it off.
+		/// </summary>
+		private void okCancelPanel_Switch(object sender, EventArgs e)
+		{
+			okCancelPanel.Enabled = listView1.Tag == "PrgNum";
 		}
 
 		private void universalTextBox_KeyDown(object sender, KeyEventArgs e)

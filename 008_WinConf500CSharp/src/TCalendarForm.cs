@@ -71,15 +71,28 @@ namespace WinConf500_CSharp
                 MessageBox.Show("Такого дня в этом месяце нет.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            TATSData.TCalendarException.TExceptionDay day = days.Find(x => x.day == d && x.month == m);
+            TATSData.TCalendarException.TExceptionDay day = null;
+            foreach (TATSData.TCalendarException.TExceptionDay x in days)
+                if (x.day == d && x.month == m)
+                    day = x;
             if (day == null)
             {
                 day = new TATSData.TCalendarException.TExceptionDay { day = d, month = m };
                 days.Add(day);
-                days.Sort((a, b) => a.month != b.month ? a.month - b.month : a.day - b.day);
+                days.Sort(CompareDays);
             }
             day.dayType = dayTypeComboBox.SelectedIndex;
             ShowDays();
+        }
+
+        /// <summary>
+        /// Порядок дней в списке: по месяцу, затем по дню.
+        /// </summary>
+        static int CompareDays(TATSData.TCalendarException.TExceptionDay a, TATSData.TCalendarException.TExceptionDay b)
+        {
+            if (a.month != b.month)
+                return a.month - b.month;
+            return a.day - b.day;
         }
 
         private void removeButton_Click(object sender, EventArgs e)
