@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -50,8 +51,6 @@ namespace Tests
             typeof(MainForm).GetMethod("OpenE1Row", Flags).Invoke(main, new object[] { tableNum, row });
             return Application.OpenForms.OfType<T>().Last();
         }
-
-        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
         // Incoming table, row r: tag r*4 + 0 number, 1 "Линии", 2 value, 3 type.
         static Control Cell(Form f, int tag) =>

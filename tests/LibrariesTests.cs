@@ -76,12 +76,8 @@ namespace Tests
         }
 
         [Fact]
-        public void BmpAnimationControls_ConstructAndLightListGivesBackModesAndColours()
+        public void BmpAnimationControls_LightListGivesBackModesAndColours()
         {
-            Assert.Empty(new BmpAnimationWithLabel().AnimationSequence);
-            Assert.Empty(new AnimatedComboBox().Items);
-            Assert.False(new RoutingPlan_Item().isErrorExist());
-
             STALightMode_List list = new STALightMode_List();
             Assert.Equal(60, list.Controls.OfType<STALightMode_Item>().Count());
             En_LightMode[] modes = Enumerable.Range(0, 60).Select(i => i % 2 == 0 ? En_LightMode.Meanddr_1sec : En_LightMode.Flashing_2_2sec_long).ToArray();

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -25,7 +26,6 @@ namespace Tests
             Environment.SetEnvironmentVariable("PATH", TestPaths.Root + "/stubs:" + Environment.GetEnvironmentVariable("PATH"));
         }
 
-        static T Get<T>(Control f, string n) where T : Control => (T)f.Controls.Find(n, true)[0];
         static void Click(Form f, string n) => Get<Button>(f, n).PerformClick();
         static bool Ticked(Form f, string n) => Get<CheckBox>(f, n + "CheckBox").Checked;
         static TATSData Rename(TATSData i) { i.names.SetERName("Secr", "Секретарь", "2010"); return i; }

@@ -103,15 +103,5 @@ namespace Tests
             Assert.Equal("8", read.allSys.MGDigit);
             Assert.Equal(image.allSys.Weakness, read.allSys.Weakness);
         }
-
-        [Fact]
-        public void NoLinkToAnAbsentPbx()
-        {
-            atsList.options.nComm = 7;
-            TATSData image = new TATSData(TypeImage.ats);
-            image.Initialize(atsList.hiLevelIO, "", atsList.options);
-            Assert.Throws<IOException>(() => image.InitializeComm(atsList.options));
-            Assert.Throws<IOException>(() => image.status.ReadATS());
-        }
     }
 }

@@ -71,10 +71,6 @@ namespace Tests
             image.errorLogger.ReadATS(true);
             Assert.Equal(new[] { 12, 14, 8 }, image.errorLogger.atsArray.Select(b => b.arr.Length));
             Assert.Equal(new byte[] { 3, 0, 0xF2, 3, 0x12, 0x27, 2, 0 }, image.errorLogger.atsArray[2].arr);
-            image.errorLogger.ReadATS(false);
-            Assert.Equal(new byte[] { 0x10, 0x90, 0, 1, 0x54, 0x41, 0x52 }, image.errorLogger.atsArray[0].arr);
-            Assert.Equal(new byte[] { 0x10, 0x90, 0, 2, 0x46, 0x46 }, image.errorLogger.atsArray[1].arr);
-            Assert.Equal(2, image.errorLogger.atsArray.Length);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -12,17 +13,14 @@ namespace Tests
     public class RowEditorsTests : IDisposable
     {
         readonly MainForm mf = new MainForm();
-        readonly TATSData image = new TATSData(TypeImage.newImage);
+        readonly TATSData image;
 
         public RowEditorsTests()
         {
-            image.Initialize(new HiLevelIO.CHiLevelIO(), "", mf.atsList.options);
             var plates = new PlateType[3, 16];
             plates[0, 0] = PlateType.SA55;   // SL 00 000-00 004, AL 2005-2009
             plates[0, 1] = PlateType.AA10;   // AL 2010-2019
-            image.atsStructure.CreateATSStructure(plates, 0, 0);
-            image.FillATSImageByDefaultData();
-            mf.atsList.currentATSData = image;
+            image = NewImage(mf.atsList, plates);
             mf.atsList.options.autoShift = false;
             mf.atsList.options.warningOnEmptyDirectionTable = false;
             mf.Show();
@@ -30,7 +28,6 @@ namespace Tests
 
         public void Dispose() => mf.Dispose();
 
-        static T Get<T>(Control f, string n) where T : Control => (T)f.Controls.Find(n, true)[0];
         static void Click(Control f, string n) => Get<Button>(f, n).PerformClick();
         void Enter(string m) => typeof(MainForm).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mf, new object[] { null, new KeyEventArgs(Keys.Enter) });
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Single();

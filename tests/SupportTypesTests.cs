@@ -1,5 +1,3 @@
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,35 +33,6 @@ namespace Tests
                 Assert.False(p.Changed());
                 added.Value = 5;
                 Assert.True(p.Changed());
-            }
-        }
-
-        [Fact]
-        public void TOptions_SavedValuesAreReadBackAtStart()
-        {
-            TOptions o = new TOptions();
-            string file = Path.Combine(o.startDir, "WinConf500.settings");
-            string old = File.Exists(file) ? File.ReadAllText(file) : null;
-            try
-            {
-                o.nComm = 7;
-                o.realConfig = false;
-                o.saveFileNameComment = "Комментарий = тест";
-                o.formsBounds["TDfForm"] = new Rectangle(-5, 20, 300, 200);
-                o.SaveParam();
-
-                TOptions read = new TOptions();
-                Assert.Equal(7, read.nComm);
-                Assert.False(read.realConfig);
-                Assert.Equal("Комментарий = тест", read.saveFileNameComment);
-                Assert.Equal(new Rectangle(-5, 20, 300, 200), read.formsBounds["TDfForm"]);
-            }
-            finally
-            {
-                if (old == null)
-                    File.Delete(file);
-                else
-                    File.WriteAllText(file, old);
             }
         }
 

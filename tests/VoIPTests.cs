@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -16,17 +17,12 @@ namespace Tests
     public class VoIPTests
     {
         readonly TATSList atsList = new TATSList();
-        readonly TATSData image = new TATSData(TypeImage.newImage);
+        readonly TATSData image;
 
         public VoIPTests()
         {
-            image.Initialize(new HiLevelIO.CHiLevelIO(), "", atsList.options);
-            image.atsStructure.CreateATSStructure(new PlateType[3, 16], PlateType.Empty, PlateType.Empty);
-            image.FillATSImageByDefaultData();
-            atsList.currentATSData = image;
+            image = NewImage(atsList, new PlateType[3, 16]);
         }
-
-        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
         // The RTP port spinner of the trunk that shows port.
         static NumericUpDown Trunk(Form f, int port) => Get<Control>(f, "sipTrunksConfPanel").Controls

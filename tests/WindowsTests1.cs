@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -10,17 +11,12 @@ namespace Tests
     public class WindowsTests1
     {
         readonly TATSList atsList = new TATSList();
-        readonly TATSData image = new TATSData(TypeImage.newImage);
+        readonly TATSData image;
 
         public WindowsTests1()
         {
-            image.Initialize(new HiLevelIO.CHiLevelIO(), "", atsList.options);
-            image.atsStructure.CreateATSStructure(new PlateType[3, 16], PlateType.Empty, PlateType.Empty);
-            image.FillATSImageByDefaultData();
-            atsList.currentATSData = image;
+            image = NewImage(atsList, new PlateType[3, 16]);
         }
-
-        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
         /// <summary>Open, check, edit, Cancel (table unchanged); open, edit, OK (table marked).</summary>
         void EditCancelThenOk(TAbstractATSTable table, Func<Form> open, Action<Form> shows, Action<Form> edit, Action unchanged)
