@@ -52,10 +52,12 @@ namespace WinConf500_CSharp
         /// <summary>
         /// Mono's ShowDialog (a message or a file dialog) disables and enables every open window,
         /// and its Control.OnEnabledChanged calls Refresh() of each child: the pages' Refresh()
-        /// would load the stored values over the typed ones. The dialog's own loop blocks the window.
+        /// would load the stored values over the typed ones. The dialog's own loop blocks the window;
+        /// here it is only repainted.
         /// </summary>
         protected override void OnEnabledChanged(EventArgs e)
         {
+            Invalidate(true);
         }
 
         private void pagesListBox_SelectedIndexChanged(object sender, EventArgs e)
