@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -16,17 +17,12 @@ namespace Tests
     public class VoIPTests
     {
         readonly TATSList atsList = new TATSList();
-        readonly TATSData image = new TATSData(TypeImage.newImage);
+        readonly TATSData image;
 
         public VoIPTests()
         {
-            image.Initialize(new HiLevelIO.CHiLevelIO(), "", atsList.options);
-            image.atsStructure.CreateATSStructure(new PlateType[3, 16], PlateType.Empty, PlateType.Empty);
-            image.FillATSImageByDefaultData();
-            atsList.currentATSData = image;
+            image = NewImage(atsList, new PlateType[3, 16]);
         }
-
-        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
         // The RTP port spinner of the trunk that shows port.
         static NumericUpDown Trunk(Form f, int port) => Get<Control>(f, "sipTrunksConfPanel").Controls
@@ -59,7 +55,8 @@ namespace Tests
         public void DuplicateRtpPortsAreRefused()
         {
             Form f = Open(0);
-            Trunk(f, 7071).Value = 7070;
+            NumericUpDown rtp = Trunk(f, 7071);
+            rtp.Value = 7070;
             string shown = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -77,6 +74,7 @@ namespace Tests
             Assert.False(f.IsDisposed || image.Changed || image.ipSettings.GetGlobalFlag());
             Assert.Equal(1, Get<ListBox>(f, "pagesListBox").SelectedIndex);
             Assert.Equal(7071, image.ipSettings.userArray[0].SipTrunksConf.SipTrunks[1].RtpPort);
+            Assert.Equal(7070, rtp.Value);
             Get<Button>(f, "cancelButton").PerformClick();
             Assert.True(f.IsDisposed);
         }
