@@ -74,6 +74,8 @@ namespace BmpAnimation
                     // A fresh CreateParams replaces the Form defaults, so there is no caption,
                     // frame or parent window; the tool-window style keeps it off the taskbar.
                     CreateParams cp = new CreateParams();
+                    // Mono's X11 window code sets the window name from Caption and cannot take null.
+                    cp.Caption = "";
                     // WS_POPUP has the top bit set, so it needs an unchecked cast to fit in an
                     // int.
                     cp.Style |= unchecked((int)WS_POPUP);
