@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BmpAnimation;
 using HiLevelIO;
@@ -112,6 +116,45 @@ namespace Tests
             Assert.True(second.staLightSchemes.GetGlobalFlag());
             Assert.False(first.Changed);
             form.Dispose();
+        }
+
+        [Fact]
+        public void LightSchemeWindowFromTheTreeKeepsAModeChosenInItsListAndOpensAgain()
+        {
+            MainForm mf = new MainForm();
+            mf.Show();
+            TATSData image = mf.atsList.currentATSData = NewImage();
+            mf.RefreshStatusInfo();
+            TreeView tree = Find<TreeView>(mf, "treeView1");
+            Rectangle r = (tree.SelectedNode = tree.Nodes[5].Nodes[6]).Bounds;
+            void Call(string m, object e) => typeof(MainForm).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mf, new[] { null, e });
+            for (int i = 0; i < 4; i++)
+            {
+                // The window is made by MainForm_Load's queued call; the lamps paint while it is open.
+                Application.DoEvents();
+                Call("treeView1_MouseDown", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0));
+                Call("treeView1_DoubleClick", null);
+                TSTALightSchemeForm form = (TSTALightSchemeForm)typeof(MainForm).GetField("staLightSchemeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mf);
+                Assert.True(form.Visible);
+                STALightMode_Item row = (STALightMode_Item)Find<STALightMode_List>(form, "lightModeList").Controls[59 - 1];
+                Assert.Equal(i == 0 ? En_LightMode.Off : En_LightMode.Meanddr_0p5sec, row.LightModeNum);
+                if (i == 0)
+                {
+                    // The list's fifth mode is "Меандр с периодом 0.5 секунды".
+                    AnimatedComboBox combo = (AnimatedComboBox)row.Controls.Find("LightModeCombo", true)[0];
+                    ((Button)combo.Controls.Find("m_button", true)[0]).PerformClick();
+                    Assert.True(combo.Items[4].FindForm().Visible);
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo.Items[4], new object[] { EventArgs.Empty });
+                }
+                if (i == 1)
+                    row.LightModeNum = En_LightMode.On;
+                Thread.Sleep(300);
+                Application.DoEvents();
+                Find<Button>(form, i == 0 ? "okButton" : "cancelButton").PerformClick();
+                Assert.False(form.Visible);
+            }
+            Assert.Equal(En_LightMode.Meanddr_0p5sec, image.staLightSchemes.modes[1]);
+            Assert.True(image.Changed);
         }
     }
 }

@@ -202,7 +202,9 @@ namespace BmpAnimation {
             // after call repaint current frame will be 1 index bigger
             currentFrame = firstFrame;
             while (thread != null && thread.IsAlive) {
-                Invalidate(); // repaint
+                // Mono's Invalidate is not thread-safe: on this double-buffered control it frees the
+                // region the window's thread paints with, so the repaint is queued to that thread.
+                if (IsHandleCreated) BeginInvoke(new MethodInvoker(Invalidate)); // repaint
                 skip = false;
                 if (imageList != null && animationSequence != null) {
                     ++currentFrame;
