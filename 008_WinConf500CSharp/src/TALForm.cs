@@ -537,6 +537,7 @@ namespace WinConf500_CSharp
             {
                 if (r != rec && r.group != grIdx)
                     continue;
+                image.al.changes[System.Array.IndexOf(image.al.userArray, r)] = true;
                 if (r == rec || autoDialGroupCheckBox.Checked)
                     r.autoDial = autoDialTextBox.Text;
                 if (r == rec || nGGSGroupCheckBox.Checked)
@@ -548,7 +549,6 @@ namespace WinConf500_CSharp
                 if (r == rec || externDirFor_9GroupCheckBox.Checked)
                     r.externDirFor_9 = externDirFor_9ComboBox.SelectedIndex - 1;
             }
-            image.al.SetAllChanges(true, true);
 
             if (image.groupAL.IsUserDataPresent())
             {
@@ -560,7 +560,7 @@ namespace WinConf500_CSharp
                 GetChecks(grWhiteListsCheckedListBox, group.whiteLists);
                 GetChecks(grGGSCheckedListBox, group.ggs);
                 GetChecks(grDfCheckedListBox, group.df);
-                image.groupAL.SetAllChanges(true, true);
+                image.groupAL.changes[grIdx] = true;
             }
             image.Changed = true;
             mainForm.RefreshEvery();

@@ -78,7 +78,7 @@ namespace WinConf500_CSharp
 			group.slList = list;
 			group.RoutingPlan = routingPlanComboBox.SelectedIndex == 0 ? TATSData.TSLGroup.NO_ROUTING_PLAN : (byte)(routingPlanComboBox.SelectedIndex - 1);
 			image.tableNames.slGroupNames[tableNum] = nameTextBox.Text;
-			image.slGroup.SetAllChanges(true, true);
+			image.slGroup.changes[tableNum] = true;
 			image.Changed = true;
 			mainForm.RefreshEvery();
 			membersChanged = false;

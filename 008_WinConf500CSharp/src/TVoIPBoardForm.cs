@@ -94,7 +94,7 @@ namespace WinConf500_CSharp
                     applied = false;
                     continue;
                 }
-                image.ipSettings.SetAllChanges(true, true);
+                image.ipSettings.changes[board] = true;
                 image.Changed = true;
             }
             return applied;
