@@ -53,6 +53,7 @@ namespace Tests
             Get<BmpAnimation.NumericEditBox>(f, "prgNumTextBox").Text = "512";
             Click(f, "applyButton");
             Assert.True(image.al.userArray[1].group == 2 && image.groupAL.userArray[2].rights[10] && image.Changed);
+            Assert.True(Array.FindAll(image.al.changes, c => c).Length == 1 && image.al.changes[1] && image.groupAL.changes[2]);
             Assert.Equal("Секретарь 512 512", image.names.GetRName("2006") + " " + image.prgNum.GetPrgNum("2006") + " " + Cell("2006"));
             Click(f, "next");
             Assert.StartsWith("2 АЛ 2007", mf.listViewIdx + " " + f.Text);

@@ -537,7 +537,9 @@ namespace WinConf500_CSharp
             {
                 if (r != rec && r.group != grIdx)
                     continue;
-                image.al.changes[System.Array.IndexOf(image.al.userArray, r)] = true;
+                if (r == rec || autoDialGroupCheckBox.Checked || nGGSGroupCheckBox.Checked || priorityGroupCheckBox.Checked
+                    || staIndGroupCheckBox.Checked || externDirFor_9GroupCheckBox.Checked)
+                    image.al.changes[System.Array.IndexOf(image.al.userArray, r)] = true;
                 if (r == rec || autoDialGroupCheckBox.Checked)
                     r.autoDial = autoDialTextBox.Text;
                 if (r == rec || nGGSGroupCheckBox.Checked)
