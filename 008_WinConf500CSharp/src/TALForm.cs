@@ -533,13 +533,16 @@ namespace WinConf500_CSharp
 
             TATSData.TAL.TUserStruct rec = image.al.userArray[idx];
             rec.group = grIdx;
-            foreach (TATSData.TAL.TUserStruct r in image.al.userArray)
+            // A ticked group box applies its field to every port of the group, marking them too.
+            bool groupBox = autoDialGroupCheckBox.Checked || nGGSGroupCheckBox.Checked || priorityGroupCheckBox.Checked
+                || staIndGroupCheckBox.Checked || externDirFor_9GroupCheckBox.Checked;
+            for (int i = 0; i < image.al.userArray.Length; i++)
             {
+                TATSData.TAL.TUserStruct r = image.al.userArray[i];
                 if (r != rec && r.group != grIdx)
                     continue;
-                if (r == rec || autoDialGroupCheckBox.Checked || nGGSGroupCheckBox.Checked || priorityGroupCheckBox.Checked
-                    || staIndGroupCheckBox.Checked || externDirFor_9GroupCheckBox.Checked)
-                    image.al.changes[System.Array.IndexOf(image.al.userArray, r)] = true;
+                if (r == rec || groupBox)
+                    image.al.changes[i] = true;
                 if (r == rec || autoDialGroupCheckBox.Checked)
                     r.autoDial = autoDialTextBox.Text;
                 if (r == rec || nGGSGroupCheckBox.Checked)

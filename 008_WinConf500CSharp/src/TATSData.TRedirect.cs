@@ -66,7 +66,7 @@ namespace WinConf500_CSharp
             public override bool GetGlobalFlag()
             {
                 for (int i = 0; data != null && i < data.Length; i++)
-                    if (userArray[i].Changed)
+                    if (data[i].Changed)
                         return true;
                 return false;
             }
@@ -74,7 +74,7 @@ namespace WinConf500_CSharp
             public override void SetAllChanges(bool flag, bool afterEdit)
             {
                 for (int i = 0; data != null && i < data.Length; i++)
-                    userArray[i].Changed = flag;
+                    data[i].Changed = flag;
             }
 
             TPortList SubscriberPorts()
