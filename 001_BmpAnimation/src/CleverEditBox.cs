@@ -279,6 +279,8 @@ namespace BmpAnimation
         /// </summary>
         uint i_value = 0;
         double f_value = 0;
+        private static readonly System.Globalization.NumberFormatInfo commaFormat =
+            new System.Globalization.NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = " " };
 
         public En_CEB_DataType DataType
         {
@@ -335,7 +337,7 @@ namespace BmpAnimation
                     Text = i_value.ToString();
                     break;
                 case En_CEB_DataType.Float:
-                    Text = f_value.ToString();
+                    Text = f_value.ToString(commaFormat);
                     break;
             }
             SelectionStart = Text.Length;
@@ -504,7 +506,7 @@ namespace BmpAnimation
                                 Text = "0" + Text; // оставим ошибки (если таковые имеется) обрабатываться Convert'ом
                                 SelectionStart = Text.Length;
                             }
-                            f_value = Convert.ToDouble(Text);
+                            f_value = Convert.ToDouble(Text, commaFormat);
                             // Leading zeros before the integer part are removed by reformatting,
                             // but "0,xxx" is left alone so the user can keep typing decimals.
                             if (f_value != 0 && Text[0] == '0' && Text[1] != ','
