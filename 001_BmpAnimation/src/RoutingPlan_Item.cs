@@ -262,10 +262,10 @@ namespace BmpAnimation
                 try
                 {
                     this.StartTime.Value = new DateTime(2000, 1, 1, value[0].Hour, value[0].Min, 0);
-                    // A DateTime cannot have hour 24, so an end of 1440 is shown as 00:01.
+                    // A DateTime cannot have hour 24, so an end of 1440 is shown as 00:00.
                     if (value[1].minutes == 1440)
                     {
-                        this.EndTime.Value = new DateTime(2000, 1, 1, 0, 1, 0);
+                        this.EndTime.Value = new DateTime(2000, 1, 1, 0, 0, 0);
                     }
                     else
                     {
