@@ -208,7 +208,7 @@ namespace BmpAnimation
         /// Whole milliseconds, so a 125 ms period is split 62 + 63.
         /// </summary>
         private int[] DSeq7 = new int[] { 62, 63 };
-        private int[] DSeq8 = new int[] { 62, 63, 62, 63, 62, 1688 };
+        private int[] DSeq8 = new int[] { 62, 63, 62, 63, 62, 688 };
         private int[] DSeq9 = new int[] { 2000, 2000 };
         private int[] DSeq10 = new int[] { 250, 250 };
         private int[] DSeq11 = new int[] { 250, 250, 250, 250, 250, 2750 };
