@@ -243,9 +243,9 @@ namespace Types
 
     public string[] GetRange(int idx_, int count_)
     {
-      string[] result = new string[List.Count];
+      string[] result = new string[count_];
       for (int i = 0; i < result.Length; i++)
-        result[i] = (string)List[i];
+        result[i] = (string)List[idx_ + i];
 
       return result;
     }
@@ -310,6 +310,8 @@ namespace Types
 
     public static bool operator ==(TPortList pL1, TPortList pL2)
     {
+      if ((object)pL1 == null || (object)pL2 == null)
+        return (object)pL1 == (object)pL2;
       // Two empty lists are equal.
       if ((pL1.Count == 0) & (pL2.Count == 0))
         return true;
@@ -324,6 +326,8 @@ namespace Types
     }
     public static bool operator !=(TPortList pL1, TPortList pL2)
     {
+      if ((object)pL1 == null || (object)pL2 == null)
+        return (object)pL1 != (object)pL2;
       if ((pL1.Count == 0) & (pL2.Count == 0))
         return false;
       if (pL1.Count == pL2.Count)
