@@ -69,6 +69,9 @@ namespace Tests
             Assert.Equal(new byte[] { 192, 168, 1, 10 }, ip.ToByteArray());
             ip.Text = "300.1.1.1";
             Assert.Empty(ip.ToByteArray());
+            // Dots also where the culture's date separator is a slash.
+            ip = new IPAddressBox { Culture = new System.Globalization.CultureInfo("en-US"), Text = "10.0.0.1" };
+            Assert.Equal(new byte[] { 10, 0, 0, 1 }, ip.ToByteArray());
             MACAddressBox mac = new MACAddressBox { Text = "0A1B2C3D4E5F" };
             Assert.Equal(new byte[] { 0x0A, 0x1B, 0x2C, 0x3D, 0x4E, 0x5F }, mac.ToByteArray());
             mac.Text = "0A1B";

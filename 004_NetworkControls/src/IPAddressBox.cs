@@ -18,7 +18,7 @@ namespace NetworkControls
         /// Every field takes three places plus one separator, so field n starts at index n * 4; the
         /// cursor arithmetic below relies on that stride.
         /// </summary>
-        const string _defaultMask = "099/099/099/099";
+        const string _defaultMask = @"099\.099\.099\.099";
 
         #region Public Override Properties
 
@@ -82,6 +82,9 @@ namespace NetworkControls
                     break;
                 case 40: //Down
                     e.Handled = true;
+                    break;
+                case 86: //V
+                    if (e.Control) { e.SuppressKeyPress = true; }
                     break;
             }
             base.OnKeyDown(e);
