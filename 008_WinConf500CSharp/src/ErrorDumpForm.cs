@@ -376,13 +376,19 @@ namespace WinConf500_CSharp
 						msg.Refresh();
 						// True reads the main program statistics and false reads the tariff unit
 						// statistics, following the radio buttons.
-						atsList.currentATSData.errorLogger.ReadATS(mainPOErrorRadioButton.Checked);
-						// The link is closed once the dump is in memory, before any file work, so
-						// a file error below does not leave the port open.
-						atsList.currentATSData.hiLevelIO.Close();
+						try
+						{
+							atsList.currentATSData.errorLogger.ReadATS(mainPOErrorRadioButton.Checked);
+						}
+						finally
+						{
+							// The link is closed once the dump is in memory, before any file work, so
+							// a file error below does not leave the port open.
+							atsList.currentATSData.hiLevelIO.Close();
 
-						msg.Hide();
-						msg.Close();
+							msg.Hide();
+							msg.Close();
+						}
 						// Deleting first makes the Append open below start from an empty file, so
 						// the file holds only this dump.
 						if (System.IO.File.Exists(saveFileDialog1.FileName))
@@ -733,28 +739,35 @@ namespace WinConf500_CSharp
 			// This test opens its own connection at 19200 baud on the configured port, separate
 			// from atsList.hiLevelIO.
 			atsio.Initialize(atsList.options.nComm, CommClass.COMSpeed.Speed19200, HiLevelIO.TypeOfConnect.NK, CommClass.Kiddy.DTR);
-			byte[] bytes;
-			// Six 0x55 bytes are sent once before any block is read.
-			bytes = new byte[6]{0x55,0x55,0x55,0x55,0x55,0x55};
-			atsio.Write(bytes);
-			Types.TByteList arr = new Types.TByteList();
-			byte nch;
-			// GetAll is never set, so the do loop reads exactly one byte per block. arr is never
-			// cleared, so each file holds all bytes read so far. For example, the third file holds
-			// 3 bytes.
-			for(int i = 0; i < nBlock; i++)
+			try
 			{
-				bool GetAll = false;
-				do
+				byte[] bytes;
+				// Six 0x55 bytes are sent once before any block is read.
+				bytes = new byte[6]{0x55,0x55,0x55,0x55,0x55,0x55};
+				atsio.Write(bytes);
+				Types.TByteList arr = new Types.TByteList();
+				byte nch;
+				// GetAll is never set, so the do loop reads exactly one byte per block. arr is never
+				// cleared, so each file holds all bytes read so far. For example, the third file holds
+				// 3 bytes.
+				for(int i = 0; i < nBlock; i++)
 				{
-					nch = atsio.GetByte();
-					arr.Add(nch);
-				} while(GetAll);
-				// The files are named Block0, Block1 and so on, with no extension, in the current
-				// directory. FileMode.Create overwrites existing files.
-				System.IO.FileStream file = new System.IO.FileStream("Block" + i, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-				file.Write(arr.GetRange(), 0, arr.Count);
-				file.Close();
+					bool GetAll = false;
+					do
+					{
+						nch = atsio.GetByte();
+						arr.Add(nch);
+					} while(GetAll);
+					// The files are named Block0, Block1 and so on, with no extension, in the current
+					// directory. FileMode.Create overwrites existing files.
+					System.IO.FileStream file = new System.IO.FileStream("Block" + i, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+					file.Write(arr.GetRange(), 0, arr.Count);
+					file.Close();
+				}
+			}
+			finally
+			{
+				atsio.Close();
 			}
 		}
 	}

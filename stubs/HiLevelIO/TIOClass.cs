@@ -49,5 +49,14 @@ namespace HiLevelIO
                 throw new TimeoutException("Нет ответа от АТС");
             return (byte)b;
         }
+
+        /// <summary>Closes the port: the answer is read from its start on the next open.</summary>
+        public void Close()
+        {
+            if (answers != null)
+                answers.Close();
+            answers = null;
+            folder = null;
+        }
     }
 }
