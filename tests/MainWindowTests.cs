@@ -97,6 +97,14 @@ namespace Tests
             DoubleClick(SLNode);
             Assert.Same("SL", mf.listView1.Tag);
             Assert.Equal(15, mf.listView1.Items.Count);
+            // With the other branches collapsed, a double-click below the nodes does nothing.
+            TreeView tree = Get<TreeView>(mf, "treeView1");
+            foreach (TreeNode node in tree.Nodes)
+                if (node != SLNode.Parent)
+                    node.Collapse();
+            Call("treeView1_MouseDown", new MouseEventArgs(MouseButtons.Left, 2, 2, tree.ClientSize.Height - 2, 0));
+            Call("treeView1_DoubleClick", null);
+            Assert.Same("SL", mf.listView1.Tag);
         }
 
         void DoubleClick(TreeNode node)

@@ -168,7 +168,8 @@ namespace WinConf500_CSharp
 			if(treeNodeSelect.Tag==null) return;
 			// The node under the stored point x,y must carry the same Tag as the selected node.
 			// This ignores double-clicks that land away from the selected node.
-			if(treeNodeSelect.Tag!=treeView1.GetNodeAt(x,y).Tag) return;
+			TreeNode nodeAtPoint=treeView1.GetNodeAt(x,y);
+			if(nodeAtPoint==null || treeNodeSelect.Tag!=nodeAtPoint.Tag) return;
 
 			if( treeNodeSelect.Tag == "Routes")
 			{
