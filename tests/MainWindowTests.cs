@@ -227,6 +227,8 @@ namespace Tests
             TATSData image = Read();
             var f = new TAllSysForm { atsList = mf.atsList, mainForm = mf };
             f.Show();
+            // Applied to the PBX first: OK still keeps the edits made after that.
+            Click(f, "acceptButton");
             Get<CheckBox>(f, "longRingCheckBox").Checked = true;
             Click(f, "okButton");
             Assert.True(f.IsDisposed && image.allSys.LongRing && image.Changed);

@@ -107,6 +107,7 @@ namespace WinConf500_CSharp
                 // Resetting before Close means Sure, run from FormClosing, finds no pending edits
                 // and does not ask to save again.
                 Params.ResetStartParams();  // на будущее
+                this.write = false;
             }
             Close();
         }
