@@ -111,6 +111,9 @@ namespace Tests
             // AtsArray is filled only from an 8 kHz A-law WAV.
             Assert.Equal(12000, Field<byte[]>(form, "AtsArray").Length);
             Assert.True(Field<ToolStripButton>(form, "writeInATSButton").Enabled);
+            // Converting again converts the cropped file.
+            Click("convertButton", Path.Combine(dir, "converted2.wav"));
+            Assert.Equal(12000, Field<byte[]>(form, "AtsArray").Length);
         }
 
         TWriteSoundForm WriteFragment(byte[] alaw)

@@ -557,8 +557,10 @@ namespace WinConf500_CSharp
 
                 tempFile = audioDataFolder + "\\" + "tempConverted.wav";
 
-                // The source is the last path picked in the open dialog, not Player.URL.
-                if (!AudioConverter.ConvertAudioFile(openFileDialog1.FileName, tempFile, 8000, 128, 1))
+                // The source is the file the player has open, or the last path picked in the open
+                // dialog when there is no player.
+                string sourceFile = (Player != null && Player.URL != "") ? Player.URL : openFileDialog1.FileName;
+                if (!AudioConverter.ConvertAudioFile(sourceFile, tempFile, 8000, 128, 1))
                     return false;
 
                 WaveFileArray = File.ReadAllBytes(tempFile);
@@ -605,18 +607,23 @@ namespace WinConf500_CSharp
             // Playback is paused and the URL cleared before the cropped copy is written. The copy
             // goes into the audio folder under the media name and is then reopened.
             Pause();
+            string tempDirectory = audioDataFolder + "\\" + Player.currentMedia.name + ".wav";
             Player.URL = "";
             Cursor.Current = Cursors.WaitCursor;
             this.Enabled = false;
 
-            string tempDirectory = audioDataFolder + "\\" + Player.currentMedia.name + ".wav";
-            AudioConverter.CropWaveFile(WaveFileArray, tempDirectory, start, end);
+            try
+            {
+                AudioConverter.CropWaveFile(WaveFileArray, tempDirectory, start, end);
 
-            if (OpenFile(tempDirectory))
-                saveButton.Enabled = true;
-
-            Cursor.Current = Cursors.Default;
-            this.Enabled = true;
+                if (OpenFile(tempDirectory))
+                    saveButton.Enabled = true;
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                this.Enabled = true;
+            }
         }
 
         private void cutBeginButton_Click(object sender, EventArgs e)
