@@ -350,7 +350,18 @@ namespace WinConf500_CSharp.VoIP.Controls
             serverSaveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (serverSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                File.Copy(VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\server.pem", serverSaveFileDialog.FileName, true);
+                try
+                {
+                    string sourcePath = _serverKeyFile != null
+                        ? _serverKeyFile.FullName
+                        : VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\server.pem";
+                    File.Copy(sourcePath, serverSaveFileDialog.FileName, true);
+                }
+                catch (Exception exc)
+                {
+                    MessageBox.Show(exc.Message,
+                        "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -359,7 +370,18 @@ namespace WinConf500_CSharp.VoIP.Controls
             clientSaveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (clientSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                File.Copy(VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\client.pem", clientSaveFileDialog.FileName, true);
+                try
+                {
+                    string sourcePath = _clientKeyFile != null
+                        ? _clientKeyFile.FullName
+                        : VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\client.pem";
+                    File.Copy(sourcePath, clientSaveFileDialog.FileName, true);
+                }
+                catch (Exception exc)
+                {
+                    MessageBox.Show(exc.Message,
+                        "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
