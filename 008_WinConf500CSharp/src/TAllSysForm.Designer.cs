@@ -1175,10 +1175,10 @@ namespace WinConf500_CSharp {
             domainUpDown43.Items.Add((object)"-3");
             domainUpDown43.Items.Add((object)"-3,5");
             domainUpDown43.Items.Add((object)"-4");
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeFields43To58();
+            InitializeFields17To25And59To64();
+            InitializeFields5To16And26To32();
+            InitializeCheckBoxesAndPlans();
         }
     }
 }

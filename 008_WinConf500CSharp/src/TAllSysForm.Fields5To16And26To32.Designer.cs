@@ -6,7 +6,7 @@ namespace WinConf500_CSharp
 
     public partial class TAllSysForm : Form
     {
-        private void InitializeComponentPart4()
+        private void InitializeFields5To16And26To32()
         {
             this.domainUpDown26.Items.Add("-28");
             this.domainUpDown26.Items.Add("-28,5");

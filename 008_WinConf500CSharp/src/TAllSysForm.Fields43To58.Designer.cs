@@ -7,7 +7,7 @@ namespace WinConf500_CSharp
     partial class TAllSysForm : System.Windows.Forms.Form
     {
 
-        private void InitializeComponentPart2() {
+        private void InitializeFields43To58() {
           // 
         // domainUpDown43
         // 

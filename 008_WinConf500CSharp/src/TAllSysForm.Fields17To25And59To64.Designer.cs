@@ -9,7 +9,7 @@ namespace WinConf500_CSharp
         /// <summary>
         /// Item index n holds -n/2 with comma decimals, so index 3 is "-1,5".
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeFields17To25And59To64()
 		{
 			domainUpDown58.Leave += new EventHandler(domainUpDown58_Leave);
             label60.AutoSize = true;

@@ -4,7 +4,7 @@ namespace WinConf500_CSharp {
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeCheckBoxesAndPlans() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TAllSysForm));
 
             // 
