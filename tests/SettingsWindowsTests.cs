@@ -8,12 +8,12 @@ namespace Tests
 {
     using WinConf500_CSharp;
 
-    public class WindowsTests1
+    public class SettingsWindowsTests
     {
         readonly TATSList atsList = new TATSList();
         readonly TATSData image;
 
-        public WindowsTests1()
+        public SettingsWindowsTests()
         {
             image = NewImage(atsList, new PlateType[3, 16]);
         }

@@ -13,7 +13,7 @@ namespace Tests
     using WinConf500_CSharp;
 
     /// <summary>The structure, flash and STA light-scheme windows on images the model built.</summary>
-    public class WindowsTests2
+    public class StructureFlashLightWindowsTests
     {
         readonly TATSList atsList = new TATSList();
 
