@@ -447,7 +447,7 @@ namespace BmpAnimation
                 }
                 // A value above uint range makes Convert.ToUInt32 throw OverflowException,
                 // reported as "number too large".
-                res += (uint)Convert.ToUInt32(prod * Math.Pow(16, (hex.Length - 1) - i));
+                res += Convert.ToUInt32(prod * Math.Pow(16, (hex.Length - 1) - i));
             }
             return res;
         }

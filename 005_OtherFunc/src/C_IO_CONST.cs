@@ -222,7 +222,7 @@ namespace OtherFunc
                 // uses that high byte as the table index. A null array throws, and len larger than
                 // arr.Length throws IndexOutOfRangeException.
                 output = (ushort)(output ^ arr[i] << 8);
-                    output = (ushort)((output << 8) ^ crcTable[output / ((UInt16)1 << 8)]);
+                    output = (ushort)((output << 8) ^ crcTable[output / (1 << 8)]);
             }
 
             return output;
@@ -475,7 +475,7 @@ namespace OtherFunc
         public static long GetSecondFromHourMinute(time1 tt)
         {
             // The result is seconds since midnight; any date part is ignored.
-            long all_t = ((uint)tt.ti_hour * 3600) + ((uint)tt.ti_min * 60) + (uint)tt.ti_sec;
+            long all_t = (tt.ti_hour * 3600) + (tt.ti_min * 60) + tt.ti_sec;
             return (all_t);
 
         }	

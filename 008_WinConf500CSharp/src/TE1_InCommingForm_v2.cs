@@ -429,7 +429,7 @@ namespace WinConf500_CSharp
                 else
                     if (mas == 10)
                     mas = 0;
-                c = (char)(mas + (uint)'0');
+                c = (char)(mas + '0');
                 temp += c;
 
                 mas = ((com & mask2));
@@ -438,7 +438,7 @@ namespace WinConf500_CSharp
                 else
                     if (mas == 10)
                     mas = 0;
-                c = (char)(mas + (uint)'0');
+                c = (char)(mas + '0');
                 temp += c;
 
                 com >>= 8;

@@ -1908,7 +1908,7 @@ namespace WinConf500_CSharp
             }
 			
             //Восстановление параметров управляющих элементов и окон
-            TRecoveryFormsParam crp = new TRecoveryFormsParam(this.atsList, (Form)this);
+            TRecoveryFormsParam crp = new TRecoveryFormsParam(this.atsList, this);
             // Saved window and control settings are restored after the slot images are set, so
             // they are applied on top of the defaults.
             crp.LoadParam();
@@ -2146,7 +2146,7 @@ namespace WinConf500_CSharp
         private void TNewATSForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             //Сохранение параметров управляющих элементов и окон
-            TRecoveryFormsParam crp = new TRecoveryFormsParam(this.atsList, (Form)this);
+            TRecoveryFormsParam crp = new TRecoveryFormsParam(this.atsList, this);
             crp.SaveParam();		
         }
 

@@ -82,7 +82,7 @@ namespace WinConf500_CSharp
                 // An empty URL means nothing is loaded, so Space is ignored.
                 if ((Player.URL != "") && (e.KeyCode == Keys.Space))
                 {
-                    WMPPlayState pState = (WMPPlayState) Player.playState;
+                    WMPPlayState pState = Player.playState;
                     if (pState == WMPPlayState.wmppsPlaying)
                         Pause();
                     else

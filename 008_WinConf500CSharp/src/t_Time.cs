@@ -65,7 +65,7 @@ namespace WinConf500_CSharp
             // February gets an extra day only in the leap year of the cycle (b == 1).
             for (i = 0; i < 12; ++i)
             {
-                mon = (long)mctl[i];
+                mon = mctl[i];
                 if (b == 1 && i == 1)
                     mon++;
                 if (a2 < mon)
