@@ -90,12 +90,12 @@ namespace Tests
             add.Raws[0].PortTextBox.Text = "2001";
             add.Raws[0].NameTextBox.Text = "Склад";
             C<Button>(add, "OkButton").PerformClick();
-            Assert.True(form.connectTypeСomboBox.Enabled);
+            Assert.True(form.connectTypeComboBox.Enabled);
 
             ComboBox stations = C<ComboBox>(form, "ipComboBox");
             Assert.Equal(new object[] { "Склад (127.0.0.1:2001)" }, stations.Items.Cast<object>());
             stations.SelectedIndex = 0;
-            form.connectTypeСomboBox.SelectedIndex = 1;
+            form.connectTypeComboBox.SelectedIndex = 1;
             C<Button>(form, "okButton").PerformClick();
             // The program started anew opens the chosen station.
             Assert.Equal("MXM500 Склад", StandInPbx.ReadImage(new TATSList()).status.atsName);
@@ -138,7 +138,7 @@ namespace Tests
             ComboBox profiles = C<ComboBox>(form, "dbComboBox");
             Assert.Equal(new object[] { b.UserID + "@" + b.Server + ":" + b.Port + "/" + b.Database }, profiles.Items.Cast<object>());
             profiles.SelectedIndex = 0;
-            form.connectTypeСomboBox.SelectedIndex = 2;
+            form.connectTypeComboBox.SelectedIndex = 2;
             C<Button>(form, "okButton").PerformClick();
             Assert.Equal(ConnectionState.Open, atsList.options.mycon.State);
             atsList.options.mycon.Close();

@@ -48,7 +48,7 @@ namespace WinConf500_CSharp
             this.priorityComboBox = new System.Windows.Forms.ComboBox();
             this.priorityGroupCheckBox = new System.Windows.Forms.CheckBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.staIndicationСomboBox = new System.Windows.Forms.ComboBox();
+            this.staIndicationComboBox = new System.Windows.Forms.ComboBox();
             this.staIndGroupCheckBox = new System.Windows.Forms.CheckBox();
             this.externDirFor_9GroupBox = new System.Windows.Forms.GroupBox();
             this.extDirPanel = new System.Windows.Forms.Panel();
@@ -106,7 +106,7 @@ namespace WinConf500_CSharp
             this.allowCheatCodesLabel = new System.Windows.Forms.Label();
             this.grAllowCheatCodesCheckBox = new System.Windows.Forms.CheckBox();
             this.allowAnyCallPerTimeLabel = new System.Windows.Forms.Label();
-            this.grAllowAnyCallPerTimeСheckBox = new System.Windows.Forms.CheckBox();
+            this.grAllowAnyCallPerTimeCheckBox = new System.Windows.Forms.CheckBox();
             this.enableCatchInOwnGrLabel = new System.Windows.Forms.Label();
             this.grDisableCatchInOwnGrCheckBox = new System.Windows.Forms.CheckBox();
             this.enableCatchInAnotherGrLabel = new System.Windows.Forms.Label();
@@ -559,7 +559,7 @@ namespace WinConf500_CSharp
             // 
             // groupBox7
             // 
-            this.groupBox7.Controls.Add(this.staIndicationСomboBox);
+            this.groupBox7.Controls.Add(this.staIndicationComboBox);
             this.groupBox7.Controls.Add(this.staIndGroupCheckBox);
             this.groupBox7.Location = new System.Drawing.Point(444, 98);
             this.groupBox7.Name = "groupBox7";
@@ -568,13 +568,13 @@ namespace WinConf500_CSharp
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Индикация СТА";
             // 
-            // staIndicationСomboBox
+            // staIndicationComboBox
             // 
-            this.staIndicationСomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.staIndicationСomboBox.Location = new System.Drawing.Point(8, 18);
-            this.staIndicationСomboBox.Name = "staIndicationСomboBox";
-            this.staIndicationСomboBox.Size = new System.Drawing.Size(92, 21);
-            this.staIndicationСomboBox.TabIndex = 37;
+            this.staIndicationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.staIndicationComboBox.Location = new System.Drawing.Point(8, 18);
+            this.staIndicationComboBox.Name = "staIndicationComboBox";
+            this.staIndicationComboBox.Size = new System.Drawing.Size(92, 21);
+            this.staIndicationComboBox.TabIndex = 37;
             // 
             // staIndGroupCheckBox
             // 
@@ -716,7 +716,7 @@ namespace WinConf500_CSharp
             this.groupBox8.Controls.Add(this.allowCheatCodesLabel);
             this.groupBox8.Controls.Add(this.grAllowCheatCodesCheckBox);
             this.groupBox8.Controls.Add(this.allowAnyCallPerTimeLabel);
-            this.groupBox8.Controls.Add(this.grAllowAnyCallPerTimeСheckBox);
+            this.groupBox8.Controls.Add(this.grAllowAnyCallPerTimeCheckBox);
             this.groupBox8.Controls.Add(this.interruptCurrentExternalConnectLabel);
             this.groupBox8.Controls.Add(this.grInterruptCurrentExternalConnectCheckBox);
             this.groupBox8.Controls.Add(this.interruptCurrentInternalConnectLabel);
@@ -1151,14 +1151,14 @@ namespace WinConf500_CSharp
             this.allowAnyCallPerTimeLabel.Size = new System.Drawing.Size(16, 16);
             this.allowAnyCallPerTimeLabel.TabIndex = 92;
             // 
-            // grAllowAnyCallPerTimeСheckBox
+            // grAllowAnyCallPerTimeCheckBox
             // 
-            this.grAllowAnyCallPerTimeСheckBox.Location = new System.Drawing.Point(28, 284);
-            this.grAllowAnyCallPerTimeСheckBox.Name = "grAllowAnyCallPerTimeСheckBox";
-            this.grAllowAnyCallPerTimeСheckBox.Size = new System.Drawing.Size(292, 18);
-            this.grAllowAnyCallPerTimeСheckBox.TabIndex = 93;
-            this.grAllowAnyCallPerTimeСheckBox.Text = "Любой вызов в любое время";
-            this.grAllowAnyCallPerTimeСheckBox.CheckedChanged += new System.EventHandler(this.rightCheckBox_CheckedChanged);
+            this.grAllowAnyCallPerTimeCheckBox.Location = new System.Drawing.Point(28, 284);
+            this.grAllowAnyCallPerTimeCheckBox.Name = "grAllowAnyCallPerTimeCheckBox";
+            this.grAllowAnyCallPerTimeCheckBox.Size = new System.Drawing.Size(292, 18);
+            this.grAllowAnyCallPerTimeCheckBox.TabIndex = 93;
+            this.grAllowAnyCallPerTimeCheckBox.Text = "Любой вызов в любое время";
+            this.grAllowAnyCallPerTimeCheckBox.CheckedChanged += new System.EventHandler(this.rightCheckBox_CheckedChanged);
             // 
             // enableCatchInOwnGrLabel
             // 

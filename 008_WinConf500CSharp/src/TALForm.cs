@@ -99,14 +99,14 @@ namespace WinConf500_CSharp
         private TextBox eNameTextBox;
         private GroupBox groupBox7;
         private CheckBox staIndGroupCheckBox;
-        private ComboBox staIndicationСomboBox;
+        private ComboBox staIndicationComboBox;
         private CheckBox grLoudEnterInSelConfCheckBox;
         private Button ShowGroupButton;
         private Button applyButton;
         private CheckBox grMBandTChCheckBox;
         private CheckBox grAllowCheatCodesCheckBox;
         private GroupBox groupBox8;
-        private CheckBox grAllowAnyCallPerTimeСheckBox;
+        private CheckBox grAllowAnyCallPerTimeCheckBox;
         private Button nextInGroup;
         private Button previousInGroup;
         private Button next;
@@ -258,7 +258,7 @@ namespace WinConf500_CSharp
                 grDisable810CheckBox, grDisableCatchUndefCallCheckBox, grEnableGroupPhBookCheckBox, grEnableRusSTACheckBox,
                 grEnableShortDateCheckBox, grEnableTryEnterConnectCheckBox, grEnableInterceptConnectCeckBox3,
                 grEnableAllSLCheckBox, grDisablePulseDialCheckBox, grLoudEnterInSelConfCheckBox, grMBandTChCheckBox,
-                grAllowCheatCodesCheckBox, grAllowAnyCallPerTimeСheckBox, grDisableCatchInOwnGrCheckBox,
+                grAllowCheatCodesCheckBox, grAllowAnyCallPerTimeCheckBox, grDisableCatchInOwnGrCheckBox,
                 grDisableCatchInAnotherGrCheckBox, grInterruptCurrentExternalConnectCheckBox,
                 grInterruptCurrentInternalConnectCheckBox };
         }
@@ -338,11 +338,11 @@ namespace WinConf500_CSharp
             for (int i = 0; i < OtherFunc.TCONST.MAX_NUMBER_GGS; i++)
                 ggsComboBox.Items.Add((i + 540).ToString());
             priorityComboBox.Items.Add("");
-            staIndicationСomboBox.Items.Add("");
+            staIndicationComboBox.Items.Add("");
             for (int i = 0; i < OtherFunc.TCONST.MAX_PRIORITY_NUMBER; i++)
             {
                 priorityComboBox.Items.Add(i.ToString());
-                staIndicationСomboBox.Items.Add(i.ToString());
+                staIndicationComboBox.Items.Add(i.ToString());
             }
             // The directions for "9" are the SL groups, shown by their direction numbers.
             bool slGroups = image.slGroup != null && image.slGroup.IsUserDataPresent();
@@ -401,7 +401,7 @@ namespace WinConf500_CSharp
 
             label2.Text = appNum;
             label15.Text = rec.thisPort.portType == PortType.AL ? "АЛ" : "СТА";
-            staIndicationСomboBox.Enabled = staIndGroupCheckBox.Enabled = rec.thisPort.portType != PortType.AL;
+            staIndicationComboBox.Enabled = staIndGroupCheckBox.Enabled = rec.thisPort.portType != PortType.AL;
             prgNumTextBox.Text = image.prgNum.GetPrgNum(appNum);
             rNameTextBox.Text = image.names.GetRName(appNum);
             eNameTextBox.Text = image.names.GetEName(appNum);
@@ -410,7 +410,7 @@ namespace WinConf500_CSharp
             autoDialTextBox.Text = rec.autoDial;
             ggsComboBox.SelectedIndex = rec.ggs + 1;
             priorityComboBox.SelectedIndex = rec.priority + 1;
-            staIndicationСomboBox.SelectedIndex = rec.staIndication + 1;
+            staIndicationComboBox.SelectedIndex = rec.staIndication + 1;
             externDirFor_9ComboBox.SelectedIndex = rec.externDirFor_9 + 1;
             autoDialGroupCheckBox.Checked = nGGSGroupCheckBox.Checked = priorityGroupCheckBox.Checked = false;
             staIndGroupCheckBox.Checked = externDirFor_9GroupCheckBox.Checked = false;
@@ -549,8 +549,8 @@ namespace WinConf500_CSharp
                     r.ggs = ggsComboBox.SelectedIndex - 1;
                 if (r == rec || priorityGroupCheckBox.Checked)
                     r.priority = priorityComboBox.SelectedIndex - 1;
-                if ((r == rec || staIndGroupCheckBox.Checked) && staIndicationСomboBox.Enabled && r.thisPort.portType != PortType.AL)
-                    r.staIndication = staIndicationСomboBox.SelectedIndex - 1;
+                if ((r == rec || staIndGroupCheckBox.Checked) && staIndicationComboBox.Enabled && r.thisPort.portType != PortType.AL)
+                    r.staIndication = staIndicationComboBox.SelectedIndex - 1;
                 if (r == rec || externDirFor_9GroupCheckBox.Checked)
                     r.externDirFor_9 = externDirFor_9ComboBox.SelectedIndex - 1;
             }

@@ -453,22 +453,22 @@ namespace WinConf500_CSharp {
             this.tarifOnCheckBox.TabIndex = 7;
             this.tarifOnCheckBox.Text = "Разрешение тарификации.";
             // 
-            // redirectByAnotherDayСheckBox
+            // redirectByAnotherDayCheckBox
             // 
-            this.redirectByAnotherDayСheckBox.AutoSize = true;
-            this.redirectByAnotherDayСheckBox.Font =
+            this.redirectByAnotherDayCheckBox.AutoSize = true;
+            this.redirectByAnotherDayCheckBox.Font =
                 new System.Drawing.Font("Microsoft Sans Serif",
                     8.25F,
                     System.Drawing.FontStyle.Regular,
                     System.Drawing.GraphicsUnit.Point,
                     ((byte) (204)));
-            this.redirectByAnotherDayСheckBox.Location = new System.Drawing.Point(15, 57);
-            this.redirectByAnotherDayСheckBox.Name = "redirectByAnotherDayСheckBox";
-            this.redirectByAnotherDayСheckBox.Size = new System.Drawing.Size(330, 17);
-            this.redirectByAnotherDayСheckBox.TabIndex = 4;
-            this.redirectByAnotherDayСheckBox.Text =
+            this.redirectByAnotherDayCheckBox.Location = new System.Drawing.Point(15, 57);
+            this.redirectByAnotherDayCheckBox.Name = "redirectByAnotherDayCheckBox";
+            this.redirectByAnotherDayCheckBox.Size = new System.Drawing.Size(330, 17);
+            this.redirectByAnotherDayCheckBox.TabIndex = 4;
+            this.redirectByAnotherDayCheckBox.Text =
                 "Наведение в соответствии с настройками для особых дней";
-            this.redirectByAnotherDayСheckBox.UseVisualStyleBackColor = true;
+            this.redirectByAnotherDayCheckBox.UseVisualStyleBackColor = true;
             // 
             // mnTextBox
             // 

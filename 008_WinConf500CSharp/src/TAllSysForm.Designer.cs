@@ -154,7 +154,7 @@ namespace WinConf500_CSharp {
             inCallWrCheckBox = new System.Windows.Forms.CheckBox();
             innerCallWrCheckBox = new System.Windows.Forms.CheckBox();
             tarifOnCheckBox = new System.Windows.Forms.CheckBox();
-            redirectByAnotherDayСheckBox = new System.Windows.Forms.CheckBox();
+            redirectByAnotherDayCheckBox = new System.Windows.Forms.CheckBox();
             mnTextBox = new System.Windows.Forms.TextBox();
             longRingCheckBox = new System.Windows.Forms.CheckBox();
             mgTextBox = new System.Windows.Forms.TextBox();
@@ -215,7 +215,7 @@ namespace WinConf500_CSharp {
             panel2.Controls.Add((System.Windows.Forms.Control)disaStyleCheckBox);
             panel2.Controls.Add((System.Windows.Forms.Control)SilentSLCallInTalkCheckBox);
             panel2.Controls.Add((System.Windows.Forms.Control)groupBox6);
-            panel2.Controls.Add((System.Windows.Forms.Control)redirectByAnotherDayСheckBox);
+            panel2.Controls.Add((System.Windows.Forms.Control)redirectByAnotherDayCheckBox);
             panel2.Controls.Add((System.Windows.Forms.Control)mnTextBox);
             panel2.Controls.Add((System.Windows.Forms.Control)longRingCheckBox);
             panel2.Controls.Add((System.Windows.Forms.Control)mgTextBox);

@@ -30,7 +30,7 @@ namespace WinConf500_CSharp
             allSys.AutoDeleting = autoDeletingCheckBox.Checked;
             allSys.UniformlySL = uniformlySLCheckBox.Checked;
             allSys.LongRing = longRingCheckBox.Checked;
-            allSys.RedirectByAnotherDay = redirectByAnotherDayСheckBox.Checked;
+            allSys.RedirectByAnotherDay = redirectByAnotherDayCheckBox.Checked;
             allSys.SilentSLCallInTalk = SilentSLCallInTalkCheckBox.Checked;
             allSys.DisaStyle = disaStyleCheckBox.Checked;
             // Нумерация
@@ -137,7 +137,7 @@ namespace WinConf500_CSharp
             this.firstb[6] = this.autoDeletingCheckBox.Checked = allSys.AutoDeleting;
             this.firstb[7] = this.uniformlySLCheckBox.Checked = allSys.UniformlySL;
             this.firstb[8] = this.longRingCheckBox.Checked = allSys.LongRing;
-            this.firstb[9] = this.redirectByAnotherDayСheckBox.Checked = allSys.RedirectByAnotherDay;
+            this.firstb[9] = this.redirectByAnotherDayCheckBox.Checked = allSys.RedirectByAnotherDay;
             this.firstb[10] = this.SilentSLCallInTalkCheckBox.Checked = allSys.SilentSLCallInTalk;
             this.firstb[11] = this.disaStyleCheckBox.Checked = allSys.DisaStyle;
 

@@ -1301,7 +1301,7 @@ namespace WinConf500_CSharp
       AllSys.AutoDeleting = autoDeletingCheckBox.Checked;
       AllSys.UniformlySL = uniformlySLCheckBox.Checked;
       AllSys.LongRing = longRingCheckBox.Checked;
-      AllSys.RedirectByAnotherDay = redirectByAnotherDayСheckBox.Checked;
+      AllSys.RedirectByAnotherDay = redirectByAnotherDayCheckBox.Checked;
       AllSys.SilentSLCallInTalk = SilentSLCallInTalkCheckBox.Checked;
       AllSys.DisaStyle = disaStyleCheckBox.Checked;
 

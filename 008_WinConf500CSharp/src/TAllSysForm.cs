@@ -81,7 +81,7 @@ namespace WinConf500_CSharp
 		/// The "С" before "heckBox" in this name is a Cyrillic letter, so the name must be typed or
 		/// searched with that character. A Latin C will not match.
 		/// </summary>
-		private System.Windows.Forms.CheckBox redirectByAnotherDayСheckBox;
+		private System.Windows.Forms.CheckBox redirectByAnotherDayCheckBox;
 		private System.Windows.Forms.CheckBox SilentSLCallInTalkCheckBox;
 		private System.Windows.Forms.GroupBox groupBox6;
 		private System.Windows.Forms.CheckBox autoDeletingCheckBox;

@@ -436,7 +436,7 @@ namespace WinConf500_CSharp
         
         void TOptionsAddDatabaseForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            optform.connectTypeСomboBox.Enabled = true;
+            optform.connectTypeComboBox.Enabled = true;
         }
     }
 }

@@ -461,7 +461,7 @@ namespace WinConf500_CSharp
 		void TOptionsAddIPForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Runs on every close path, whether through Ok, Cancel or the window's close box.
-			optform.connectTypeСomboBox.Enabled = true;
+			optform.connectTypeComboBox.Enabled = true;
 		}
 	}
 }

@@ -5,7 +5,7 @@ namespace WinConf500_CSharp
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox connectGroupBox;
         private System.Windows.Forms.Label connectTypeLabel;
-        public System.Windows.Forms.ComboBox connectTypeСomboBox;
+        public System.Windows.Forms.ComboBox connectTypeComboBox;
         private System.Windows.Forms.Label commLabel;
         private System.Windows.Forms.NumericUpDown commNumericUpDown;
         private System.Windows.Forms.Label ipLabel;
@@ -34,7 +34,7 @@ namespace WinConf500_CSharp
         {
             this.connectGroupBox = new System.Windows.Forms.GroupBox();
             this.connectTypeLabel = new System.Windows.Forms.Label();
-            this.connectTypeСomboBox = new System.Windows.Forms.ComboBox();
+            this.connectTypeComboBox = new System.Windows.Forms.ComboBox();
             this.commLabel = new System.Windows.Forms.Label();
             this.commNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.ipLabel = new System.Windows.Forms.Label();
@@ -56,7 +56,7 @@ namespace WinConf500_CSharp
             // connectGroupBox
             // 
             this.connectGroupBox.Controls.Add(this.connectTypeLabel);
-            this.connectGroupBox.Controls.Add(this.connectTypeСomboBox);
+            this.connectGroupBox.Controls.Add(this.connectTypeComboBox);
             this.connectGroupBox.Controls.Add(this.commLabel);
             this.connectGroupBox.Controls.Add(this.commNumericUpDown);
             this.connectGroupBox.Controls.Add(this.ipLabel);
@@ -81,17 +81,17 @@ namespace WinConf500_CSharp
             this.connectTypeLabel.TabIndex = 0;
             this.connectTypeLabel.Text = "Тип подключения:";
             // 
-            // connectTypeСomboBox
+            // connectTypeComboBox
             // 
-            this.connectTypeСomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.connectTypeСomboBox.Items.AddRange(new object[] {
+            this.connectTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.connectTypeComboBox.Items.AddRange(new object[] {
             "COM-порт",
             "Сетевая станция",
             "База данных"});
-            this.connectTypeСomboBox.Location = new System.Drawing.Point(130, 20);
-            this.connectTypeСomboBox.Name = "connectTypeСomboBox";
-            this.connectTypeСomboBox.Size = new System.Drawing.Size(200, 21);
-            this.connectTypeСomboBox.TabIndex = 1;
+            this.connectTypeComboBox.Location = new System.Drawing.Point(130, 20);
+            this.connectTypeComboBox.Name = "connectTypeComboBox";
+            this.connectTypeComboBox.Size = new System.Drawing.Size(200, 21);
+            this.connectTypeComboBox.TabIndex = 1;
             // 
             // commLabel
             // 

@@ -96,7 +96,7 @@ namespace WinConf500_CSharp
 
         private void TOptionsForm_Load(object sender, EventArgs e)
         {
-            connectTypeСomboBox.SelectedIndex = (int)options.connectType;
+            connectTypeComboBox.SelectedIndex = (int)options.connectType;
             commNumericUpDown.Value = options.nComm;
             realConfigCheckBox.Checked = options.realConfig;
             autoShiftCheckBox.Checked = options.autoShift;
@@ -108,7 +108,7 @@ namespace WinConf500_CSharp
 
         private void ipListButton_Click(object sender, EventArgs e)
         {
-            connectTypeСomboBox.Enabled = false;
+            connectTypeComboBox.Enabled = false;
             if (ReferenceEquals(addIPForm, null) || addIPForm.IsDisposed)
             {
                 addIPForm = new TOptionsAddIPForm();
@@ -124,7 +124,7 @@ namespace WinConf500_CSharp
 
         private void dbListButton_Click(object sender, EventArgs e)
         {
-            connectTypeСomboBox.Enabled = false;
+            connectTypeComboBox.Enabled = false;
             if (ReferenceEquals(addDatabaseForm, null) || addDatabaseForm.IsDisposed)
             {
                 addDatabaseForm = new TOptionsAddDatabaseForm();
@@ -140,7 +140,7 @@ namespace WinConf500_CSharp
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            TOptions.ConnectType connectType = (TOptions.ConnectType)connectTypeСomboBox.SelectedIndex;
+            TOptions.ConnectType connectType = (TOptions.ConnectType)connectTypeComboBox.SelectedIndex;
             if (connectType == TOptions.ConnectType.Network && ipComboBox.SelectedIndex < 0)
             {
                 MessageBox.Show("Выберите сетевую станцию!", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
