@@ -593,7 +593,7 @@ namespace WinConf500_CSharp
 				difLimit=1;
 				break;
 			}
-			for(int ix=0;ix<300;ix=ix+difLimit)
+			for(int ix=0;ix<OtherFunc.TCONST.MAX_NUMBER_IN_GLOB_EXT_NUM;ix=ix+difLimit)
 			{
 				// The leading "0" plus 700 plus the index gives numbers from "0700" to "0999".
 				myStr[0] = "0" + System.Convert.ToString(ix+700);
@@ -660,7 +660,7 @@ namespace WinConf500_CSharp
 					myStr[1]=atsList.currentATSData.slGroup.userArray[ix].slList.GetSLAppString(";");
 					// The value 255 means no routing plan, and the cell is left blank. Any other
 					// plan is shown one-based with two digits, so 0 is shown as "01".
-					if (atsList.currentATSData.slGroup.userArray[ix].RoutingPlan != 255)
+					if (atsList.currentATSData.slGroup.userArray[ix].RoutingPlan != TATSData.TSLGroup.NO_ROUTING_PLAN)
 					{
 						myStr[2] = (atsList.currentATSData.slGroup.userArray[ix].RoutingPlan+1).ToString("D2");
 					}

@@ -30,7 +30,7 @@ namespace WinConf500_CSharp
                 /// Наведение вызова домофона: номер таблицы наведения (1-99, 0 - нет) по типу дня
                 /// (будний, выходной, особый) и временной зоне (0-9).
                 /// </summary>
-                public byte[,] navigationArray = new byte[3, 10];
+                public byte[,] navigationArray = new byte[TCalendarException.DAY_TYPES, TCalendarException.ZONES];
 
                 public object Clone()
                 {

@@ -40,7 +40,7 @@ namespace WinConf500_CSharp
                 /// Наведение входящего вызова: номер таблицы наведения (1-99, 0 - нет) по типу дня
                 /// (будний, выходной, особый) и временной зоне (0-9).
                 /// </summary>
-                public byte[,] directionsTableArr = new byte[3, 10];
+                public byte[,] directionsTableArr = new byte[TCalendarException.DAY_TYPES, TCalendarException.ZONES];
                 /// <summary>
                 /// Сблокированная СЛ; null - нет.
                 /// </summary>

@@ -44,7 +44,7 @@ namespace WinConf500_CSharp
         /// 62 entries, the count of DomainUpDown fields declared below: domainUpDown3 through
         /// domainUpDown64 gives 64 - 3 + 1 = 62.
         /// </summary>
-        double[] firstw = new double[62];
+        double[] firstw = new double[TATSData.TAllSys.WEAKNESS_QUANTITY];
 
 		#region <<*** Windows Forms Designer generated fields ***>>
 

@@ -140,8 +140,8 @@ namespace WinConf500_CSharp
                     box.SelectedIndex = idx;
                 else
                     box.Text = s;
-                if (timeZoneStrings != null && day * 10 + zone < timeZoneStrings.Length)
-                    toolTip.SetToolTip(box, timeZoneStrings[day * 10 + zone]);
+                if (timeZoneStrings != null && day * TATSData.TCalendarException.ZONES + zone < timeZoneStrings.Length)
+                    toolTip.SetToolTip(box, timeZoneStrings[day * TATSData.TCalendarException.ZONES + zone]);
             }
         }
 
@@ -171,7 +171,7 @@ namespace WinConf500_CSharp
                 return false;
             day = name[3] - '0';
             zone = name[4] - '0';
-            return day < 3;
+            return day < TATSData.TCalendarException.DAY_TYPES;
         }
 
         // Активная пауза: 2..30, чётная, без ведущего нуля.

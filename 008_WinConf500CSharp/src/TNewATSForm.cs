@@ -1995,10 +1995,10 @@ namespace WinConf500_CSharp
             // The array has one row per cabinet (0 is the master, 1 and 2 are the slaves) and one
             // column per slot, 0 to 15. A slot the user never touched has a null Tag, and it is
             // stored as ptNullPlate.
-            Types.PlateType[,] quantArray = new Types.PlateType[3,16];
+            Types.PlateType[,] quantArray = new Types.PlateType[3,OtherFunc.TCONST.MAX_PLATE_QUANTITY_IN_BOX];
             try
             {
-                for(i=0; i<16; i++) //Заполним массив описаний установленной в стативах аппаратуры
+                for(i=0; i<OtherFunc.TCONST.MAX_PLATE_QUANTITY_IN_BOX; i++) //Заполним массив описаний установленной в стативах аппаратуры
                 {
                     // Slot names are built as "groupBox" + cabinet digit + two-digit slot, so i =
                     // 7 in cabinet 1 gives "groupBox107". Renaming a slot group box breaks this

@@ -1038,7 +1038,7 @@ namespace WinConf500_CSharp
 
                 rNameTextBox.MaxLength = 23;
                 eNameTextBox.MaxLength = 23;
-                autoDialTextBox.MaxLength = 15;
+                autoDialTextBox.MaxLength = OtherFunc.TCONST.SL_AUTODIAL_LEN;
 
 				// The title is also used in Apply's error message, so it has to name the line
 				// currently loaded.
@@ -1149,7 +1149,7 @@ namespace WinConf500_CSharp
 			string s;
 			// An empty string from the check means the auto-dial number is valid. Anything else is
 			// the error text shown to the user.
-			if ((s = TCommonFunctions.VerifyExtNumSyntaxForStupidPause(autoDialTextBox.Text, 15)) != "")
+			if ((s = TCommonFunctions.VerifyExtNumSyntaxForStupidPause(autoDialTextBox.Text, OtherFunc.TCONST.SL_AUTODIAL_LEN)) != "")
 			{
 				MessageBox.Show("Ошибка в номере для автонабора. Исправьте или сотрите номер ( " + s + " ).", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
