@@ -350,18 +350,7 @@ namespace WinConf500_CSharp.VoIP.Controls
             serverSaveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (serverSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                try
-                {
-                    string sourcePath = _serverKeyFile != null
-                        ? _serverKeyFile.FullName
-                        : VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\server.pem";
-                    File.Copy(sourcePath, serverSaveFileDialog.FileName, true);
-                }
-                catch (Exception exc)
-                {
-                    MessageBox.Show(exc.Message,
-                        "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                SaveKeyFile(_serverKeyFile, "server.pem", serverSaveFileDialog.FileName);
             }
         }
 
@@ -370,18 +359,27 @@ namespace WinConf500_CSharp.VoIP.Controls
             clientSaveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (clientSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                try
-                {
-                    string sourcePath = _clientKeyFile != null
-                        ? _clientKeyFile.FullName
-                        : VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\client.pem";
-                    File.Copy(sourcePath, clientSaveFileDialog.FileName, true);
-                }
-                catch (Exception exc)
-                {
-                    MessageBox.Show(exc.Message,
-                        "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                SaveKeyFile(_clientKeyFile, "client.pem", clientSaveFileDialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Copies the key the panel holds (the picked file, or the board's copy in the temp folder)
+        /// to target; a failed copy is shown to the user.
+        /// </summary>
+        private void SaveKeyFile(FileInfo keyFile, string name, string target)
+        {
+            try
+            {
+                string sourcePath = keyFile != null
+                    ? keyFile.FullName
+                    : VoIPConstants.TEMP_FILES_DIR[TableNum] + @"\" + name;
+                File.Copy(sourcePath, target, true);
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message,
+                    "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
