@@ -1352,9 +1352,9 @@ namespace WinConf500_CSharp
 
 				// The group number is the DirectsPlan characters just before the first ';' in the
 				// selected text, or before its end when it has no ';'. For example, with
-				// DirectsPlan 2 and "12;", 12 is taken and the
-				// group form is opened at 12 - 10 = 2.
-				int idx = (Str.IndexOf(";") < 0 ? Str.Length : Str.IndexOf(";")) - DirectsPlan;
+				// DirectsPlan 2 and "12;", 12 is taken and the group form is opened at 12 - 10 = 2.
+				int end = Str.IndexOf(";");
+				int idx = (end < 0 ? Str.Length : end) - DirectsPlan;
 					
 				if (idx != 0)
 					Str = Str.Remove(0, idx);
