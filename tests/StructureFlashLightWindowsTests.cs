@@ -7,6 +7,7 @@ using BmpAnimation;
 using HiLevelIO;
 using Types;
 using Xunit;
+using static Tests.TestPaths;
 
 namespace Tests
 {
@@ -29,11 +30,6 @@ namespace Tests
             return image;
         }
 
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void StructureWindowShowsTheBoardsAndTheirPorts()
         {
@@ -41,14 +37,14 @@ namespace Tests
             TATSStructureForm form = new TATSStructureForm();
             form.atsList = atsList;
             form.Show();
-            ListView list = Find<ListView>(form, "structureListView");
+            ListView list = Get<ListView>(form, "structureListView");
             Assert.Equal(50, list.Items.Count);
             string[] Row(int i) => new[] { list.Items[i].Text, list.Items[i].SubItems[1].Text, list.Items[i].SubItems[2].Text, list.Items[i].SubItems[3].Text };
             Assert.Equal(new[] { "0", "0", "SA55", "2000 - 2009" }, Row(0));
             Assert.Equal(new[] { "0", "1", "Empty", "" }, Row(1));
             Assert.Equal(new[] { "1", "2", "AP62", "2220 - 2227" }, Row(18));
             Assert.Equal(new[] { "", "D1", "E1_S5", "" }, Row(48));
-            Find<Button>(form, "closeButton").PerformClick();
+            Get<Button>(form, "closeButton").PerformClick();
             Assert.True(form.IsDisposed);
             Assert.False(atsList.currentATSData.Changed);
         }
@@ -62,11 +58,11 @@ namespace Tests
                 TFlashForm form = new TFlashForm();
                 form.atsList = atsList;
                 form.Show();
-                Assert.Equal(80, Find<NumericUpDown>(form, "alMinUpDown").Value);
-                Assert.Equal(600, Find<NumericUpDown>(form, "staDMaxUpDown").Value);
-                Find<NumericUpDown>(form, "slMaxUpDown").Value = 900;
-                Find<NumericUpDown>(form, "staMinUpDown").Value = 50;
-                Find<Button>(form, button).PerformClick();
+                Assert.Equal(80, Get<NumericUpDown>(form, "alMinUpDown").Value);
+                Assert.Equal(600, Get<NumericUpDown>(form, "staDMaxUpDown").Value);
+                Get<NumericUpDown>(form, "slMaxUpDown").Value = 900;
+                Get<NumericUpDown>(form, "staMinUpDown").Value = 50;
+                Get<Button>(form, button).PerformClick();
                 Assert.True(form.IsDisposed);
                 bool ok = button == "okButton";
                 Assert.Equal(ok ? 900 : 600, image.flash.userArray[1].maxTime);
@@ -86,7 +82,7 @@ namespace Tests
             second.staLightSchemes.colors[3] = En_LightColor.green;
             TSTALightSchemeForm form = new TSTALightSchemeForm();
             Assert.False(form.IsInited);
-            STALightMode_List list = Find<STALightMode_List>(form, "lightModeList");
+            STALightMode_List list = Get<STALightMode_List>(form, "lightModeList");
             STALightMode_Item Item(int i) => (STALightMode_Item)list.Controls[59 - i];
 
             form.atsList = atsList;
@@ -95,7 +91,7 @@ namespace Tests
             Assert.True(form.IsInited);
             Assert.Equal(En_LightMode.Off, Item(3).LightModeNum);
             Item(3).LightModeNum = En_LightMode.On;
-            Find<Button>(form, "cancelButton").PerformClick();
+            Get<Button>(form, "cancelButton").PerformClick();
             Assert.False(form.Visible);
             Assert.False(form.IsDisposed);
             Assert.False(form.IsInited);
@@ -108,7 +104,7 @@ namespace Tests
             Assert.Equal(En_LightMode.Meanddr_1sec, Item(3).LightModeNum);
             Assert.Equal(En_LightColor.green, Item(3).LightModeColor);
             Item(0).LightModeColor = En_LightColor.green;
-            Find<Button>(form, "okButton").PerformClick();
+            Get<Button>(form, "okButton").PerformClick();
             Assert.False(form.Visible);
             Assert.Equal(En_LightColor.green, second.staLightSchemes.colors[0]);
             Assert.Equal(En_LightMode.Meanddr_1sec, second.staLightSchemes.modes[3]);
@@ -125,7 +121,7 @@ namespace Tests
             mf.Show();
             TATSData image = mf.atsList.currentATSData = NewImage();
             mf.RefreshStatusInfo();
-            TreeView tree = Find<TreeView>(mf, "treeView1");
+            TreeView tree = Get<TreeView>(mf, "treeView1");
             Rectangle r = (tree.SelectedNode = tree.Nodes[5].Nodes[6]).Bounds;
             void Call(string m, object e) => typeof(MainForm).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mf, new[] { null, e });
             for (int i = 0; i < 4; i++)
@@ -136,13 +132,13 @@ namespace Tests
                 Call("treeView1_DoubleClick", null);
                 TSTALightSchemeForm form = (TSTALightSchemeForm)typeof(MainForm).GetField("staLightSchemeForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mf);
                 Assert.True(form.Visible);
-                STALightMode_Item row = (STALightMode_Item)Find<STALightMode_List>(form, "lightModeList").Controls[59 - 1];
+                STALightMode_Item row = (STALightMode_Item)Get<STALightMode_List>(form, "lightModeList").Controls[59 - 1];
                 Assert.Equal(i == 0 ? En_LightMode.Off : En_LightMode.Meanddr_0p5sec, row.LightModeNum);
                 if (i == 0)
                 {
                     // The list's fifth mode is "Меандр с периодом 0.5 секунды".
-                    AnimatedComboBox combo = (AnimatedComboBox)row.Controls.Find("LightModeCombo", true)[0];
-                    ((Button)combo.Controls.Find("m_button", true)[0]).PerformClick();
+                    AnimatedComboBox combo = Get<AnimatedComboBox>(row, "LightModeCombo");
+                    Get<Button>(combo, "m_button").PerformClick();
                     Assert.True(combo.Items[4].FindForm().Visible);
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo.Items[4], new object[] { EventArgs.Empty });
                 }
@@ -150,7 +146,7 @@ namespace Tests
                     row.LightModeNum = En_LightMode.On;
                 Thread.Sleep(300);
                 Application.DoEvents();
-                Find<Button>(form, i == 0 ? "okButton" : "cancelButton").PerformClick();
+                Get<Button>(form, i == 0 ? "okButton" : "cancelButton").PerformClick();
                 Assert.False(form.Visible);
             }
             Assert.Equal(En_LightMode.Meanddr_0p5sec, image.staLightSchemes.modes[1]);
