@@ -19,6 +19,7 @@ namespace Tests
         readonly Timer closer = new Timer { Interval = 100 };
         readonly List<string> messages = new List<string>();
         Action<Form> dialog;
+        DialogResult answer = DialogResult.None;
         const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
         public E1FormsTests()
@@ -36,7 +37,10 @@ namespace Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         messages.Add((string)f.GetType().GetField("msgbox_text", Flags).GetValue(f));
-                        f.Close();
+                        if (answer != DialogResult.None)
+                            f.DialogResult = answer;
+                        else
+                            f.Close();
                     }
                     else if (f is TE1_RedirectForm || f is TE1_AddOutComingForm)
                         dialog(f);
@@ -141,6 +145,26 @@ namespace Tests
             // Saved with the prefix the window hides.
             Assert.Equal("1 1234567 3", t.rec_count + " " + t.Recs[0].outnum + " " + t.Recs[0].lim);
             Assert.Equal(new[] { ports[0].serialNum, ports[2].serialNum }, t.Recs[0].ports);
+        }
+
+        [Fact]
+        public void OutgoingTableWithoutE1ParametersKeepsItsNumbersWhole()
+        {
+            var t = image.e1_out.userArray[1];
+            t.num_len = 7;
+            t.Recs[0].outnum = "1234567";
+            t.Recs[0].lim = 2;
+            t.Recs[0].ports.Add(0xFFFF);
+            t.rec_count = 1;
+            image.e1.userArray = null;
+            answer = DialogResult.OK;
+            var f = Open<TE1_OutCommingForm_v2>(1, 2);
+            Assert.Equal("1234567", f.Lines[0].NumberCEB.Text);
+            f.Lines[1].ChBox.Checked = true;
+            f.Lines[1].NumberCEB.Text = "7654321";
+            Get<Button>(f, "okButton").PerformClick();
+            t = image.e1_out.userArray[1];
+            Assert.Equal("2 1234567 7654321", t.rec_count + " " + t.Recs[0].outnum + " " + t.Recs[1].outnum);
         }
     }
 }

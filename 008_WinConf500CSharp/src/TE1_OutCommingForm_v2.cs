@@ -211,6 +211,9 @@ namespace WinConf500_CSharp
 		public List<Line> Lines;
 		Line CurrentLine;
 		bool olde1warn;
+		// The stream's Calling_Prefix, which the boxes hide; empty while the E1 parameters are not
+		// loaded, and the stored numbers are then shown and saved whole.
+		string prefix = "";
 		public TE1_OutCommingForm_v2()
 		{
 			InitializeComponent();
@@ -422,7 +425,7 @@ namespace WinConf500_CSharp
 				olde1warn = true;
 			if (oNums.rec_count == 201)
 				olde1warn = false;
-			int l1 = atsList.currentATSData.e1.userArray[tableNum].Calling_NumLen - atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix.Length;
+			int l1 = oNums.num_len - prefix.Length;
 			// The check waits until the 200th number is typed to full length, so the notice is not
 			// shown on every keystroke.
 			if (oNums.rec_count == 200 && oNums.Recs[199].outnum.Length == l1 && this.m_panel.ContainsFocus && olde1warn)
@@ -651,6 +654,7 @@ namespace WinConf500_CSharp
 				// Numbers are shown without the calling prefix. Min and max length are both this
 				// value, so a number must be exactly this long.
 				num_len = atsList.currentATSData.e1.userArray[tableNum].Calling_NumLen - atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix.Length;
+				prefix = atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix;
 			}
 			else
 			{
@@ -671,7 +675,7 @@ namespace WinConf500_CSharp
 					int ix = Convert.ToInt32(l.IndexLabel.Text) - 1;
 					l.NumberCEB.MaxLength = num_len;
 					l.NumberCEB.MinLength = num_len;
-					l.NumberCEB.Text = form_data.Recs[ix].outnum.Substring(atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix.Length);
+					l.NumberCEB.Text = form_data.Recs[ix].outnum.Substring(prefix.Length);
 					l.NumberCountCEB.iValue = form_data.Recs[ix].lim;
 					l.ChBox.Checked = false;
 					int count = form_data.Recs[ix].ports.Count;
@@ -723,7 +727,7 @@ namespace WinConf500_CSharp
 					}
 					if (l.NumberCEB.Text != "")
 					{
-						oNums.Recs[index].outnum = atsList.currentATSData.e1.userArray[tableNum].Calling_Prefix + l.NumberCEB.Text;
+						oNums.Recs[index].outnum = prefix + l.NumberCEB.Text;
 						oNums.Recs[index].lim = Convert.ToByte(l.NumberCountCEB.Text);
 						if (l.ChBox.Checked)
 						{
