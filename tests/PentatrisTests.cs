@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,8 +8,17 @@ using Xunit;
 namespace Tests
 {
     // FMain as the player meets it: the menu starts and pauses a game, keys go through ProcessCmdKey.
-    public class PentatrisTests
+    public class PentatrisTests : IDisposable
     {
+        // The game's timer outlives its window; it is stopped so that it ticks in no later test.
+        Game game;
+
+        public void Dispose()
+        {
+            if (game != null)
+                game.Timer.Stop();
+        }
+
         static object Get(FMain f, string name)
         {
             return typeof(FMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -19,10 +29,10 @@ namespace Tests
             return ((Label)Get(f, label)).Text;
         }
 
-        static Game Click(FMain f, string item)
+        Game Click(FMain f, string item)
         {
             ((ToolStripMenuItem)Get(f, item)).PerformClick();
-            return (Game)Get(f, "game");
+            return game = (Game)Get(f, "game");
         }
 
         static void Key(FMain f, Keys key)
