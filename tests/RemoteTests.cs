@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -98,6 +101,50 @@ namespace Tests
             ApplicationException ex = Assert.Throws<ApplicationException>(() => atsList.ReadDBTables(choice, "", n => { }));
             Assert.Equal("Таблица статуса удаленной АТС не прочитана", ex.Message);
             Assert.Null(atsList.currentATSData);
+        }
+
+        [Fact]
+        public void AStatusAnswerThatCannotBeReadEndsTheRemoteReadWindow()
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            MainForm main = new MainForm { atsList = atsList };
+            List<string> messages = new List<string>();
+            bool asked = false;
+            System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            driver.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", flags).GetValue(box));
+                    box.Close();
+                }
+                TTableChoiceForm form = (TTableChoiceForm)typeof(MainForm).GetField("tableChoiceForm", flags).GetValue(main);
+                if (form == null || !form.Visible || asked)
+                    return;
+                asked = true;
+                TestPaths.Get<Button>(form, "okButton").PerformClick();
+                // Four answers, none of them a table.
+                for (int i = 0; i < 4; i++)
+                    new MySqlCommand("insert into dial (caller, data) values ('dial_COM1_1', 'нет ответа');", atsList.options.mycon).ExecuteNonQuery();
+            };
+            new MySqlCommand("insert into dial (caller, data) values ('dial_ADMIN', 'dial_COM1_1 ');", atsList.options.mycon).ExecuteNonQuery();
+            try
+            {
+                ((MenuItem)typeof(MainForm).GetField("readRemoteATSMenuItem", flags).GetValue(main)).PerformClick();
+                // The worker would report its own error a moment later.
+                for (int i = 0; i < 20; i++)
+                    Application.DoEvents();
+                Thread.Sleep(1000);
+                Application.DoEvents();
+            }
+            finally
+            {
+                driver.Dispose();
+                new MySqlCommand("delete from dial;", atsList.options.mycon).ExecuteNonQuery();
+                main.Dispose();
+            }
+            Assert.Equal(new List<string> { "Не удалось прочитать таблицу статуса" }, messages);
         }
     }
 }

@@ -1675,6 +1675,7 @@ namespace WinConf500_CSharp
                     {
                         MessageBox.Show("Не удалось прочитать таблицу статуса", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Close();
+                        return;
                     }
                     // This uses the tableChoice that was built in the OK click which enabled the
                     // timer.
