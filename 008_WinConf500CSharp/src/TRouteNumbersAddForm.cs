@@ -252,6 +252,8 @@ namespace WinConf500_CSharp
 
         private void okButton_Click(object sender, EventArgs e)
         {
+            // A block left by an earlier No is cleared, so OK closes once a row is selected.
+            this.cancel = false;
             // The check looks only at the list on the tab currently shown, so a selection left on
             // the other tab does not count.
             if (this.tabControl.SelectedIndex == 0 && this.SL_listView.SelectedItems.Count == 0 || this.tabControl.SelectedIndex == 1 && this.GroupListView.SelectedItems.Count == 0)
@@ -325,8 +327,9 @@ namespace WinConf500_CSharp
                 };
                 this.GroupListView.Items.Add(listViewItem1);
             }
-            // num must be set before the form loads: a non-empty value needs at least 2
-            // characters, and at least 6 when it starts with "СЛ".
+            // num must be set before the form loads: a non-empty value needs at least 3
+            // characters, and at least 6 when it starts with "СЛ" (the caller gives "СЛ " or
+            // "Группа СЛ " and the number).
             if (this.num != "")
             {
                 if (this.num.Substring(0, 2) == "СЛ")
