@@ -102,7 +102,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DspTestWritesTheBytesReadSoFarIntoOneFilePerBlock()
+        public void DspTestWritesEachBlockIntoItsOwnFile()
         {
             File.Copy(Path.Combine(TestPaths.Root, "stubs", "pbx", "COM1", "dsp_answer.bin"), Path.Combine(com1, "dsp_answer.bin"));
             string cwd = Environment.CurrentDirectory;
@@ -118,7 +118,7 @@ namespace Tests
                 Environment.CurrentDirectory = cwd;
             }
             Assert.Equal(new byte[] { 0x55, 0x55, 0x55, 0x55, 0x55, 0x55 }, File.ReadAllBytes(Path.Combine(com1, "dsp_written.bin")));
-            Assert.Equal("1;12;123;1234", string.Join(";", Enumerable.Range(0, 5).Select(i => Path.Combine(com1, "Block" + i))
+            Assert.Equal("1;2;3;4", string.Join(";", Enumerable.Range(0, 5).Select(i => Path.Combine(com1, "Block" + i))
                 .Where(File.Exists).Select(f => string.Concat(File.ReadAllBytes(f)))));
         }
     }

@@ -747,9 +747,8 @@ namespace WinConf500_CSharp
 				atsio.Write(bytes);
 				Types.TByteList arr = new Types.TByteList();
 				byte nch;
-				// GetAll is never set, so the do loop reads exactly one byte per block. arr is never
-				// cleared, so each file holds all bytes read so far. For example, the third file holds
-				// 3 bytes.
+				// GetAll is never set, so the do loop reads exactly one byte per block. arr is cleared
+				// after each file, so each file holds its own block's bytes.
 				for(int i = 0; i < nBlock; i++)
 				{
 					bool GetAll = false;
@@ -763,6 +762,7 @@ namespace WinConf500_CSharp
 					System.IO.FileStream file = new System.IO.FileStream("Block" + i, System.IO.FileMode.Create, System.IO.FileAccess.Write);
 					file.Write(arr.GetRange(), 0, arr.Count);
 					file.Close();
+					arr.Clear();
 				}
 			}
 			finally
