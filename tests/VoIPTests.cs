@@ -11,6 +11,7 @@ namespace Tests
 {
     using WinConf500_CSharp;
     using WinConf500_CSharp.VoIP;
+    using WinConf500_CSharp.VoIP.Asterisk.NumberPlane;
     using WinConf500_CSharp.VoIP.Asterisk.Protocols;
     using WinConf500_CSharp.VoIP.OsConf;
 
@@ -112,6 +113,21 @@ namespace Tests
             Route route = back.StaticRouting.Single();
             Assert.Equal("Static 192.168.1.10 255.255.255.0 192.168.1.1 00:30:4F:48:B4:6A 8.8.8.8 8.8.4.4 10.0.0.0 255.0.0.0 192.168.1.254 2",
                 string.Join(" ", back.Type, back.IpAddress, back.Mask, back.Gateway, back.Mac, back.Dns1, back.Dns2, route.IpAddress, route.Mask, route.Gateway, route.Metric));
+            // DHCP keeps its MAC too.
+            NetworkConfig dhcp = new NetworkConfig();
+            Assert.True(dhcp.DeshiferInterfacesFile(new NetworkConfig { Mac = net.Mac }.CreateInterfacesFile()));
+            Assert.Equal("DHCP 00:30:4F:48:B4:6A", dhcp.Type + " " + dhcp.Mac);
+        }
+
+        [Fact]
+        public void ACloneOfAReplaceMacroHasItsOwnReplacements()
+        {
+            ReplaceMacro macro = new ReplaceMacro();
+            macro.ReplaceList.Add(new Replace { OrigNumber = "100", ReplNumber = "200" });
+            ReplaceMacro copy = (ReplaceMacro)macro.Clone();
+            copy.ReplaceList[0].ReplNumber = "300";
+            copy.ReplaceList.Add(new Replace());
+            Assert.Equal("1 200 300", macro.ReplaceList.Count + " " + macro.ReplaceList[0].ReplNumber + " " + copy.ReplaceList[0].ReplNumber);
         }
     }
 }

@@ -115,7 +115,6 @@ auto eth0
       else
         // Если выставлены DHCP настройки - ставим одну строку их и выходим
         inter += @"iface eth0 inet dhcp
-
 ";
       // Если выставлен MAC - выставляем его
       if (Mac != null)

@@ -85,9 +85,9 @@ namespace WinConf500_CSharp.VoIP.Asterisk.NumberPlane
             macro.Name = Name;
             macro.Body = Body;
             macro.Comment = Comment;
-            // The list reference is shared, so changes to the clone's list also show up in this
-            // macro.
-            macro.ReplaceList = ReplaceList;
+            // The clone gets its own list of copied entries, so its edits do not reach this macro.
+            foreach (Replace repl in ReplaceList)
+                macro.ReplaceList.Add((Replace)repl.Clone());
             return macro;
         }
 
